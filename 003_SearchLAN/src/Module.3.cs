@@ -1,0 +1,346 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using SearchLAN;
+using SkySoftware.FolderViewControl;
+
+internal partial class Module
+{
+    /// <summary>
+    /// The receiver takes 24 bytes. Offsets 4, 8 and 12 hold GCHandles for the list view, the
+    /// options dialog and the log. Offset 16 is the pause flag and offset 20 counts the results
+    /// being built.
+    /// </summary>
+    public static unsafe CStringResultReceiver* CreateResultReceiver()
+    {
+        CStringResultReceiver* ptr = (CStringResultReceiver*)@new(24u);
+        bool flag = false;
+        CStringResultReceiver* result;
+        // If the initialiser throws, flag stays false and the finally block frees the block, so no
+        // half-built receiver leaks. A failed allocation returns null.
+        try
+        {
+            if (ptr != null)
+            {
+                result = ke(ptr);
+            }
+            else
+            {
+                result = null;
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr);
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// A null pointer is ignored, so calling this on a receiver that was never created does
+    /// nothing.
+    /// </summary>
+    public static unsafe void DeleteResultReceiver(CStringResultReceiver* a)
+    {
+        if (a != null)
+        {
+            ko(a);
+            delete(a);
+        }
+    }
+
+    public static unsafe void SetResultListView(CStringResultReceiver* a, ListView pListView)
+    {
+        // The slot already holds an allocated handle; only its target is swapped, so the receiver
+        // can be pointed at a new list without reallocating.
+        IntPtr target = new IntPtr(*(int*)((byte*)a + 4));
+        GCHandle gCHandle = (GCHandle)target;
+        gCHandle.Target = pListView;
+    }
+
+    public static unsafe void SetResultOptions(CStringResultReceiver* a, OptionsDialog options)
+    {
+        IntPtr target = new IntPtr(*(int*)((byte*)a + 8));
+        GCHandle gCHandle = (GCHandle)target;
+        gCHandle.Target = options;
+    }
+
+    public static unsafe void SetResultLog(CStringResultReceiver* a, StreamWriter pLog)
+    {
+        IntPtr target = new IntPtr(*(int*)((byte*)a + 12));
+        GCHandle gCHandle = (GCHandle)target;
+        gCHandle.Target = pLog;
+    }
+
+    /// <summary>
+    /// While the flag is set, AddResult blocks its caller, the native search thread, instead of
+    /// dropping results.
+    /// </summary>
+    public static unsafe void PauseResults(CStringResultReceiver* a)
+    {
+        *(sbyte*)((byte*)a + 16) = 1;
+    }
+
+    public static unsafe void ResumeResults(CStringResultReceiver* a)
+    {
+        *(sbyte*)((byte*)a + 16) = 0;
+    }
+
+    public static unsafe int AddResult(CStringResultReceiver* a, int nTarget, sbyte* pszTarget, sbyte* pszProvider, sbyte* pszDomain, sbyte* pszName, sbyte* pszPath, sbyte* pszFullPath, long nSize, sbyte* pszCreated, uint nCreated, sbyte* pszModified, uint nModified, sbyte* pszAccessed, uint nAccessed, sbyte* pszDescription, sbyte* pszPermissions, sbyte* pszSecurity, sbyte* pszComment)
+    {
+        // Returns 1 when no list view is attached; 0 means the result was accepted.
+        if (GetListView((byte*)a + 4) == null)
+        {
+            return 1;
+        }
+        if (*(sbyte*)((byte*)a + 16) != 0)
+        {
+            // Waits in 100 ms steps until ResumeResults clears the flag.
+            do
+            {
+                Thread.Sleep(100);
+            }
+            while (*(sbyte*)((byte*)a + 16) != 0);
+        }
+        *(int*)((byte*)a + 20) = *(int*)((byte*)a + 20) + 1;
+        // The sub-items must follow the list's column order: path, size, target, created,
+        // modified, accessed, description, comment.
+        ListViewItem listViewItem = new ListViewItem(new string(pszName), 0);
+        listViewItem.Checked = false;
+        listViewItem.SubItems.Add(new string(pszPath));
+        string value = CreateSizeString(nSize, GetOptions((byte*)a + 8).comboBox10.SelectedIndex);
+        listViewItem.SubItems.Add(value);
+        listViewItem.SubItems.Add(new string(pszTarget));
+        listViewItem.SubItems.Add(new string(pszCreated));
+        listViewItem.SubItems.Add(new string(pszModified));
+        listViewItem.SubItems.Add(new string(pszAccessed));
+        listViewItem.SubItems.Add(new string(pszDescription));
+        listViewItem.SubItems.Add(new string(pszComment));
+        // The tag keeps the raw size and times so the list can sort by value rather than by the
+        // formatted text.
+        listViewItem.Tag = new CListViewItemTag(nSize, nCreated, nModified, nAccessed);
+        // The flag is checked again because a pause can start while the item is being built; in
+        // that case this item is not added.
+        if (*(sbyte*)((byte*)a + 16) == 0)
+        {
+            GetListView((byte*)a + 4).Items.Add(listViewItem);
+        }
+        *(int*)((byte*)a + 20) = *(int*)((byte*)a + 20) + -1;
+        return 0;
+    }
+
+    /// <summary>
+    /// An 8-byte block whose offset 4 holds a GCHandle to the tree node being filled.
+    /// </summary>
+    public static unsafe CStringResultReceiverForNode* CreateNodeReceiver()
+    {
+        CStringResultReceiverForNode* ptr = (CStringResultReceiverForNode*)@new(8u);
+        bool flag = false;
+        CStringResultReceiverForNode* result;
+        try
+        {
+            if (ptr != null)
+            {
+                result = kv(ptr);
+            }
+            else
+            {
+                result = null;
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr);
+            }
+        }
+        return result;
+    }
+
+    public static unsafe void DeleteNodeReceiver(CStringResultReceiverForNode* a)
+    {
+        if (a != null)
+        {
+            ReleaseNodeHandle(a);
+            delete(a);
+        }
+    }
+
+    public static unsafe int AddNodeResult(CStringResultReceiverForNode* a, int nTarget, sbyte* pszTarget, sbyte* pszProvider, sbyte* pszDomain, sbyte* pszName, sbyte* pszPath, sbyte* pszFullPath, long nSize, sbyte* pszCreated, uint nCreated, sbyte* pszModified, uint nModified, sbyte* pszAccessed, uint nAccessed, sbyte* pszDescription, sbyte* pszPermissions, sbyte* pszSecurity, sbyte* pszComment)
+    {
+        if (GetNode((byte*)a + 4) == null)
+        {
+            return 1;
+        }
+        // Leading backslashes (92) are skipped, so a name such as "\\\\host" is matched as "host".
+        if (*pszName == 92)
+        {
+            do
+            {
+                pszName++;
+            }
+            while (*pszName == 92);
+        }
+        string name = Convert.ToString(new string(pszName));
+        // The node is expanded first so that its children exist before they are searched.
+        GetNode((byte*)a + 4).Expanded = true;
+        FOVTreeNode fOVTreeNode = GetNode((byte*)a + 4).FindChild(name);
+        if (fOVTreeNode != null)
+        {
+            fOVTreeNode.UserData = new CNodeData(new string(pszFullPath), nTarget);
+        }
+        else
+        {
+            // If no direct child matches, each child's own children are searched too, so matches
+            // reach two levels down. The first hit wins.
+            FOVTreeNode child = GetNode((byte*)a + 4).GetChild(false);
+            while (child != null)
+            {
+                if (string.Compare(child.DisplayName, name) == 0)
+                {
+                    child.UserData = new CNodeData(new string(pszFullPath), nTarget);
+                    break;
+                }
+                FOVTreeNode fOVTreeNode2 = child.FindChild(name);
+                if (fOVTreeNode2 != null)
+                {
+                    fOVTreeNode2.UserData = new CNodeData(new string(pszFullPath), nTarget);
+                    break;
+                }
+                child = child.NextSibling;
+            }
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// The slot is zeroed after the handle is freed so that the stale value cannot be turned back
+    /// into a handle.
+    /// </summary>
+    public static unsafe void ReleaseNodeHandle(CStringResultReceiverForNode* a)
+    {
+        int* ptr = (int*)((byte*)a + 4);
+        IntPtr target = new IntPtr(*ptr);
+        ((GCHandle)target).Free();
+        *ptr = 0;
+    }
+
+    private static unsafe ListView GetListView(byte* slot)
+    {
+        IntPtr target = new IntPtr(*(int*)slot);
+        GCHandle gCHandle = (GCHandle)target;
+        return (ListView)gCHandle.Target;
+    }
+
+    private static unsafe OptionsDialog GetOptions(byte* slot)
+    {
+        IntPtr target = new IntPtr(*(int*)slot);
+        GCHandle gCHandle = (GCHandle)target;
+        return (OptionsDialog)gCHandle.Target;
+    }
+
+    private static unsafe FOVTreeNode GetNode(byte* slot)
+    {
+        IntPtr target = new IntPtr(*(int*)slot);
+        GCHandle gCHandle = (GCHandle)target;
+        return (FOVTreeNode)gCHandle.Target;
+    }
+
+    public static void SetFonts(Form form1, Font font, Font listfont)
+    {
+        if (form1 is Form1 form)
+        {
+            form.SetFonts(font, listfont);
+        }
+    }
+
+    /// <summary>
+    /// -1 means no size and gives an empty string. Index 0 uses the native KB text and 1 gives raw
+    /// bytes. Index 2 divides by 1024, so 1536 gives "1.5"; 3 divides by 1024² and 4 by 1024³. Any
+    /// other index gives the byte count as a double.
+    /// </summary>
+    public static unsafe string CreateSizeString(long nSize, int nSelectedIndex)
+    {
+        if (nSize == -1)
+        {
+            return "";
+        }
+        double num = nSize;
+        switch (nSelectedIndex)
+        {
+        case 0:
+            return new string(LSStrFormatKBSize(nSize));
+        case 1:
+            return Convert.ToString(nSize);
+        case 2:
+            num *= 0.0009765625;
+            break;
+        case 3:
+            num *= 0.0009765625;
+            num *= 0.0009765625;
+            break;
+        case 4:
+            num *= 0.0009765625;
+            num *= 0.0009765625;
+            num *= 0.0009765625;
+            break;
+        }
+        return Convert.ToString(num);
+    }
+
+    public static unsafe int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow)
+    {
+        // Windows Forms and its shell dialogs need a single-threaded apartment, so this must be
+        // set before any form is created.
+        Thread.CurrentThread.ApartmentState = ApartmentState.STA;
+        Application.EnableVisualStyles();
+        Application.DoEvents();
+        Application.Run(new Form1());
+        return 0;
+    }
+
+    /// <summary>
+    /// Walks every node in the view's own order, not only the top-level nodes.
+    /// </summary>
+    public static void UncheckAllNodes(FolderView folder_view)
+    {
+        FOVTreeNode fOVTreeNode = folder_view.GetFirstNode();
+        if (fOVTreeNode != null)
+        {
+            do
+            {
+                fOVTreeNode.Checked = false;
+                fOVTreeNode = folder_view.GetNextNode();
+            }
+            while (fOVTreeNode != null);
+        }
+    }
+
+    public static double GetSMNVersion()
+    {
+        return 1.2;
+    }
+
+    /// <summary>
+    /// Refuses loading only when the file version differs from 1.2 and the control is a
+    /// Control1Control; every other case loads.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool AllowLoading(double dFileVersion, Control control)
+    {
+        if (dFileVersion != 1.2 && control is Control1.Control1Control)
+        {
+            return false;
+        }
+        return true;
+    }
+}
