@@ -300,8 +300,12 @@ internal partial class Module
     public static unsafe int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow)
     {
         // Windows Forms and its shell dialogs need a single-threaded apartment, so this must be
-        // set before any form is created.
-        Thread.CurrentThread.ApartmentState = ApartmentState.STA;
+        // set before any form is created. The entry point is marked STAThread; a thread that has
+        // started can't change its apartment under Mono, so it is set only where it differs.
+        if (Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
+        {
+            Thread.CurrentThread.ApartmentState = ApartmentState.STA;
+        }
         Application.EnableVisualStyles();
         Application.DoEvents();
         Application.Run(new Form1());

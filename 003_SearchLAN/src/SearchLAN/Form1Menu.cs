@@ -7,13 +7,11 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ControlVault;
-using SkyStar.ShellLink;
-using SmNet;
+using ShortCutLib;
 using System.Threading;
 using System.Security.Principal;
 using Microsoft.Win32;
 using SkySoftware.ShellObjects;
-using SkySoftware.ShellObjectsStd;
 
 namespace SearchLAN
 {

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Native types that the module's signatures name. The receivers are raw blocks whose layout the
+/// comments in Module.3.cs give; the structs only name them.
+/// </summary>
+public struct HINSTANCE__
+{
+}
+
+public struct CStringResultReceiver
+{
+}
+
+public struct CStringResultReceiverForNode
+{
+}
+
+internal partial class Module
+{
+    public static unsafe partial void* @new(uint size)
+    {
+        return Marshal.AllocHGlobal((int)size).ToPointer();
+    }
+
+    public static unsafe partial void delete(void* pointer)
+    {
+        if (pointer != null)
+        {
+            Marshal.FreeHGlobal(new IntPtr(pointer));
+        }
+    }
+
+    /// <summary>
+    /// CStringResultReceiver's constructor: allocates the three handle slots (list view, options,
+    /// log) and clears the pause flag and the counter.
+    /// </summary>
+    public static unsafe CStringResultReceiver* ke(CStringResultReceiver* a)
+    {
+        byte* p = (byte*)a;
+        *(int*)p = 0;
+        *(int*)(p + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        *(int*)(p + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        *(int*)(p + 12) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        *(int*)(p + 16) = 0;
+        *(int*)(p + 20) = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// CStringResultReceiver's destructor: frees the three handles.
+    /// </summary>
+    public static unsafe void ko(CStringResultReceiver* a)
+    {
+        for (int offset = 4; offset <= 12; offset += 4)
+        {
+            int* slot = (int*)((byte*)a + offset);
+            GCHandle.FromIntPtr(new IntPtr(*slot)).Free();
+            *slot = 0;
+        }
+    }
+
+    /// <summary>
+    /// CStringResultReceiverForNode's constructor: allocates the node handle slot.
+    /// </summary>
+    public static unsafe CStringResultReceiverForNode* kv(CStringResultReceiverForNode* a)
+    {
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return a;
+    }
+
+    /// <summary>
+    /// Sets the tree node that a node receiver fills.
+    /// </summary>
+    public static unsafe void SetNodeReceiverNode(CStringResultReceiverForNode* a, object node)
+    {
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)a + 4)));
+        handle.Target = node;
+    }
+
+    [ThreadStatic]
+    private static Dictionary<string, IntPtr> nativeStrings;
+
+    /// <summary>
+    /// Returns a native copy of the text that stays valid until the same function returns again on
+    /// the same thread, as the native functions' static buffers did.
+    /// </summary>
+    internal static unsafe sbyte* NativeString(string owner, string text)
+    {
+        if (nativeStrings == null)
+        {
+            nativeStrings = new Dictionary<string, IntPtr>();
+        }
+        IntPtr old;
+        if (nativeStrings.TryGetValue(owner, out old))
+        {
+            Marshal.FreeHGlobal(old);
+        }
+        IntPtr copy = Marshal.StringToHGlobalAnsi(text ?? "");
+        nativeStrings[owner] = copy;
+        return (sbyte*)copy.ToPointer();
+    }
+}
