@@ -9,6 +9,22 @@ namespace SearchLAN
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
+		/// <summary>
+		/// The paths of the checked nodes of the Network view tree, for saving the selection.
+		/// </summary>
+		private string[] GetCheckedNodePaths()
+		{
+			return new string[0];
+		}
+
+		/// <summary>
+		/// Unchecks every node, then checks the nodes with these paths; a path that no longer
+		/// exists is passed over.
+		/// </summary>
+		private void CheckNodePaths(string[] paths)
+		{
+		}
+
 		private void button12_Click(object sender, System.EventArgs e)
 		{
 		}
