@@ -39,7 +39,10 @@ public static class Ui
 				thread.SetApartmentState(ApartmentState.STA);
 				thread.IsBackground = true;
 				thread.Start();
-				ready.WaitOne();
+				if (!ready.WaitOne(30000))
+				{
+					throw new TimeoutException("The UI thread did not start: is there a display?");
+				}
 			}
 			return invoker;
 		}
