@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SearchLAN;
+using SkySoftware.FileViewControl;
+using SkySoftware.FolderViewControl;
+using Xunit;
+
+/// <summary>
+/// The Network view on a network under SEARCHLAN_NETWORK (WORKGROUP\COMP with the share docs and
+/// the printer share lp) and a local folder with the subfolders one and two.
+/// </summary>
+public class NetViewTests : IDisposable
+{
+	private readonly string root = Path.Combine(Path.GetTempPath(), "netview" + Guid.NewGuid().ToString("N"));
+	private readonly string network = Environment.GetEnvironmentVariable("SEARCHLAN_NETWORK");
+	private readonly string one;
+
+	public NetViewTests()
+	{
+		Directory.CreateDirectory(Path.Combine(root, "net", "WORKGROUP", "COMP", "docs", "sub"));
+		Directory.CreateDirectory(Path.Combine(root, "net", "WORKGROUP", "COMP", "lp"));
+		File.WriteAllText(Path.Combine(root, "net", "WORKGROUP", "COMP", "lp", ".printer"), "");
+		one = Path.Combine(root, "local", "one");
+		Directory.CreateDirectory(one);
+		Directory.CreateDirectory(Path.Combine(root, "local", "two"));
+		File.WriteAllText(Path.Combine(one, "a.txt"), "a");
+		File.WriteAllText(Path.Combine(one, "b.log"), "b");
+		Environment.SetEnvironmentVariable("SEARCHLAN_NETWORK", Path.Combine(root, "net"));
+	}
+
+	public void Dispose()
+	{
+		Environment.SetEnvironmentVariable("SEARCHLAN_NETWORK", network);
+		Directory.Delete(root, true);
+	}
+
+	private static string[] Checked(Form1 form)
+	{
+		return (string[])Ui.Call(form, "GetCheckedNodePaths");
+	}
+
+	[Fact]
+	public void CheckedShareAndLocalFolderAreTheSelection()
+	{
+		Ui.Run(() =>
+		{
+			using (Form1 form = new Form1())
+			{
+				FolderView tree = Ui.Get<FolderView>(form, "folderView1");
+				FOVTreeNode share = tree.FindNode(@"\\COMP\docs");
+				share.Checked = true;
+				tree.FindNode(one).Checked = true;
+				// What a search "selected in Network view" reads: the node data's path, else the folder's.
+				List<string> selection = new List<string>();
+				for (FOVTreeNode node = tree.GetFirstNode(); node != null; node = tree.GetNextNode())
+				{
+					if (node.Checked)
+					{
+						selection.Add(node.UserData is CNodeData data ? data.fullPath : node.FullPathName);
+					}
+				}
+				Assert.Equal(new[] { one, @"\\COMP\docs" }, selection);
+				Assert.Equal(Module.NodeTargetShare, ((CNodeData)share.UserData).nTarget);
+				// A folder listed later under the checked share is checked and carries its network path.
+				share.Expanded = true;
+				FOVTreeNode sub = share.FindChild("sub");
+				Assert.True(sub.Checked);
+				Assert.Equal(@"\\COMP\docs\sub", ((CNodeData)sub.UserData).fullPath);
+				Assert.Equal(Module.NodeTargetFolder, ((CNodeData)sub.UserData).nTarget);
+			}
+		});
+	}
+
+	[Fact]
+	public void SavedSelectionIsCheckedAgainAfterLoading()
+	{
+		Ui.Run(() =>
+		{
+			string[] saved;
+			using (Form1 form = new Form1())
+			{
+				FolderView tree = Ui.Get<FolderView>(form, "folderView1");
+				tree.FindNode(@"\\COMP\docs\sub").Checked = true;
+				tree.FindNode(one).Checked = true;
+				saved = Checked(form);
+			}
+			Assert.Equal(new[] { one, @"\\COMP\docs\sub" }, saved);
+			using (Form1 form = new Form1())
+			{
+				Ui.Get<FolderView>(form, "folderView1").FindNode(Path.Combine(root, "local", "two")).Checked = true;
+				Ui.Call(form, "CheckNodePaths", new object[] { saved });
+				Assert.Equal(saved, Checked(form));
+			}
+		});
+	}
+
+	[Fact]
+	public void MissingPathInLoadedSelectionIsPassedOver()
+	{
+		Ui.Run(() =>
+		{
+			using (Form1 form = new Form1())
+			{
+				string[] paths = { Path.Combine(root, "gone"), @"\\COMP\nope\x", @"\\NOBODY\docs", "NODOMAIN", one };
+				Ui.Call(form, "CheckNodePaths", new object[] { paths });
+				Assert.Equal(new[] { one }, Checked(form));
+			}
+		});
+	}
+
+	[Fact]
+	public void AddressBoxSelectsFolderAndFileListFollowsPattern()
+	{
+		Ui.Run(() =>
+		{
+			using (Form1 form = new Form1())
+			{
+				form.Show();
+				Ui.Click(form, "button12_Click");
+				Application.DoEvents();
+				FolderView tree = Ui.Get<FolderView>(form, "folderView1");
+				ComboBox address = Ui.Get<ComboBox>(form, "shComboBox1");
+				FileView files = Ui.Get<FileView>(form, "fileView1");
+				// The tree opens on its first drive, which the address box shows.
+				Assert.Equal(((FOVTreeNode)tree.Nodes[0]).FullPathName, address.Text);
+				address.Text = one;
+				Ui.Call(address, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+				Assert.Equal(one, ((FOVTreeNode)tree.SelectedNode).FullPathName);
+				Assert.Equal(new[] { "a.txt", "b.log" }, files.Items.Cast<ListViewItem>().Select(i => i.Text));
+				Ui.Get<TextBox>(form, "textBox1").Text = "*.txt";
+				Assert.Equal(new[] { "a.txt" }, files.Items.Cast<ListViewItem>().Select(i => i.Text));
+				tree.SelectedNode = tree.FindNode(@"\\COMP\docs");
+				Assert.Equal(@"\\COMP\docs", address.Text);
+			}
+		});
+	}
+
+	[Fact]
+	public void GoToNetworkViewSwitchesTheTab()
+	{
+		Ui.Run(() =>
+		{
+			using (Form1 form = new Form1())
+			{
+				Ui.Click(form, "button12_Click");
+				Assert.Same(Ui.Get<TabPage>(form, "tabPage3"), Ui.Get<TabControl>(form, "tabControl1").SelectedTab);
+			}
+		});
+	}
+}
