@@ -43,35 +43,38 @@ public class NetViewTests : IDisposable
 	}
 
 	[Fact]
-	public void CheckedShareAndLocalFolderAreTheSelection()
+	public void SearchSelectedInNetworkViewCoversTheCheckedShareAndFolder()
 	{
-		Ui.Run(() =>
+		Form1 form = Ui.Run(() => new Form1());
+		Ui.Run(() => form.Show());
+		try
 		{
-			using (Form1 form = new Form1())
+			File.WriteAllText(Path.Combine(root, "net", "WORKGROUP", "COMP", "docs", "sub", "c.txt"), "c");
+			File.WriteAllText(Path.Combine(root, "local", "two", "d.txt"), "d");
+			Ui.Run(() =>
 			{
 				FolderView tree = Ui.Get<FolderView>(form, "folderView1");
 				FOVTreeNode share = tree.FindNode(@"\\COMP\docs");
 				share.Checked = true;
 				tree.FindNode(one).Checked = true;
-				// What a search "selected in Network view" reads: the node data's path, else the folder's.
-				List<string> selection = new List<string>();
-				for (FOVTreeNode node = tree.GetFirstNode(); node != null; node = tree.GetNextNode())
-				{
-					if (node.Checked)
-					{
-						selection.Add(node.UserData is CNodeData data ? data.fullPath : node.FullPathName);
-					}
-				}
-				Assert.Equal(new[] { one, @"\\COMP\docs" }, selection);
-				Assert.Equal(Module.NodeTargetShare, ((CNodeData)share.UserData).nTarget);
+				Assert.Equal((int)SearchTarget.Share, ((CNodeData)share.UserData).nTarget);
 				// A folder listed later under the checked share is checked and carries its network path.
 				share.Expanded = true;
 				FOVTreeNode sub = share.FindChild("sub");
 				Assert.True(sub.Checked);
 				Assert.Equal(@"\\COMP\docs\sub", ((CNodeData)sub.UserData).fullPath);
-				Assert.Equal(Module.NodeTargetFolder, ((CNodeData)sub.UserData).nTarget);
-			}
-		});
+				Ui.Get<ComboBox>(form, "comboBox4").SelectedIndex = 3;
+				Ui.Get<ComboBox>(form, "comboBox1").SelectedIndex = 0;
+				Ui.Click(form, "menuItem11_Click");
+			});
+			Assert.True(Ui.WaitFor(() => !Ui.Get<Timer>(form, "timer1").Enabled));
+			string[] found = Ui.Run(() => Ui.Get<ListView>(form, "listView2").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+			Assert.Equal(new[] { "a.txt", "b.log", "c.txt" }, found);
+		}
+		finally
+		{
+			Ui.Run(() => form.Dispose());
+		}
 	}
 
 	[Fact]

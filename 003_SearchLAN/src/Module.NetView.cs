@@ -1,19 +1,15 @@
 using System;
 using System.IO;
+using SearchLAN;
 using WindowsNetwork;
 
 internal partial class Module
 {
     /// <summary>
-    /// The types of the Network view's network nodes (CNodeData.nTarget). Entire Network has no
-    /// node data; its code is only passed to ListNetworkNode.
+    /// The type of Entire Network, which has no node data; the other network nodes carry their
+    /// SearchTarget as CNodeData.nTarget.
     /// </summary>
     public const int NodeTargetNetwork = 0;
-    public const int NodeTargetDomain = 1;
-    public const int NodeTargetComputer = 2;
-    public const int NodeTargetShare = 3;
-    public const int NodeTargetPrinter = 4;
-    public const int NodeTargetFolder = 5;
 
     /// <summary>
     /// Lists the children of the network resource (Entire Network, a domain, a computer, a share
@@ -28,25 +24,25 @@ internal partial class Module
         case NodeTargetNetwork:
             foreach (string domain in Network.GetDomains())
             {
-                AddNodeChild(receiver, NodeTargetDomain, domain, fullPath, domain);
+                AddNodeChild(receiver, (int)SearchTarget.Domain, domain, fullPath, domain);
             }
             break;
-        case NodeTargetDomain:
+        case (int)SearchTarget.Domain:
             foreach (string computer in Network.GetComputers(fullPath))
             {
-                AddNodeChild(receiver, NodeTargetComputer, @"\\" + computer, fullPath, @"\\" + computer);
+                AddNodeChild(receiver, (int)SearchTarget.Computer, @"\\" + computer, fullPath, @"\\" + computer);
             }
             break;
-        case NodeTargetComputer:
+        case (int)SearchTarget.Computer:
             string computerName = fullPath.TrimStart('\\');
             foreach (string share in Network.GetShares(computerName, false))
             {
-                int target = Network.IsPrinterShare(computerName, share) ? NodeTargetPrinter : NodeTargetShare;
+                int target = Network.IsPrinterShare(computerName, share) ? (int)SearchTarget.Printer : (int)SearchTarget.Share;
                 AddNodeChild(receiver, target, share, fullPath, fullPath + @"\" + share);
             }
             break;
-        case NodeTargetShare:
-        case NodeTargetFolder:
+        case (int)SearchTarget.Share:
+        case (int)SearchTarget.Folder:
             string folder = Network.LocalPath(fullPath);
             string[] subfolders = new string[0];
             try
@@ -60,7 +56,7 @@ internal partial class Module
             foreach (string subfolder in subfolders)
             {
                 string name = Path.GetFileName(subfolder);
-                AddNodeChild(receiver, NodeTargetFolder, name, fullPath, fullPath + @"\" + name);
+                AddNodeChild(receiver, (int)SearchTarget.Folder, name, fullPath, fullPath + @"\" + name);
             }
             break;
         }

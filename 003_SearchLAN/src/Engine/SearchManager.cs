@@ -375,14 +375,19 @@ namespace SearchLAN
         }
 
         /// <summary>
-        /// A checked Network view node: a domain, \\COMPUTER, \\COMPUTER\share, or a folder on a
-        /// share or on this computer. The folder itself is not reported, only what it holds.
+        /// A checked Network view node: Entire Network, a domain, \\COMPUTER, \\COMPUTER\share, or a
+        /// folder on a share or on this computer. The folder itself is not reported, only what it holds.
         /// </summary>
         private void ScanSelected(CNodeData node)
         {
             string path = node.fullPath ?? "";
             int nParts = path.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries).Length;
-            if (node.nTarget == (int)SearchTarget.Domain)
+            if (path == @"\\")
+            {
+                // Entire Network.
+                ScanNetwork();
+            }
+            else if (node.nTarget == (int)SearchTarget.Domain)
             {
                 ScanDomain(path.Trim('\\'));
             }
