@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace SkySoftware.ShellObjects
 {
@@ -44,6 +45,10 @@ namespace SkySoftware.ShellObjects
 		}
 	}
 
+	/// <summary>
+	/// Shows TextString in a small window at the bottom right of the screen, in the colours and
+	/// font set on it, for ActiveShowTime milliseconds or until it is clicked.
+	/// </summary>
 	public class ShellPopupNotification : Component
 	{
 		public int ActiveShowTime;
@@ -70,8 +75,48 @@ namespace SkySoftware.ShellObjects
 			container.Add(this);
 		}
 
+		private Form popup;
+
 		public void ShowPopup()
 		{
+			if (popup != null)
+			{
+				popup.Close();
+			}
+			Form form = new Form();
+			form.FormBorderStyle = FormBorderStyle.None;
+			form.ShowInTaskbar = false;
+			form.TopMost = true;
+			form.StartPosition = FormStartPosition.Manual;
+			form.BackColor = BackColor;
+			Label label = new Label();
+			label.Dock = DockStyle.Fill;
+			label.Padding = new Padding(8);
+			label.ForeColor = TextColor;
+			label.Font = new Font(TextFontName, TextFontSize);
+			label.Text = TextString;
+			form.Controls.Add(label);
+			// The popup is AutoPopupWidth wide and grows taller than AutoPopupHeight where the text
+			// needs it.
+			int height = label.GetPreferredSize(new Size(AutoPopupWidth, 0)).Height;
+			form.Size = new Size(AutoPopupWidth, Math.Max(AutoPopupHeight, height));
+			Rectangle area = Screen.PrimaryScreen.WorkingArea;
+			form.Location = new Point(area.Right - form.Width, area.Bottom - form.Height);
+			Timer timer = new Timer();
+			timer.Interval = ActiveShowTime;
+			timer.Tick += (sender, e) => form.Close();
+			label.Click += (sender, e) => form.Close();
+			form.FormClosed += (sender, e) =>
+			{
+				timer.Dispose();
+				if (popup == form)
+				{
+					popup = null;
+				}
+			};
+			popup = form;
+			form.Show();
+			timer.Start();
 		}
 	}
 }
