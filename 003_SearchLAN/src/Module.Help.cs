@@ -33,19 +33,10 @@ internal partial class Module
     {
         try
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            WindowsShell.Shell.Open(url);
         }
         catch (Win32Exception)
         {
-            // Mono 6.8 finds xdg-open for a shell start but never runs it, so the address is
-            // handed to xdg-open directly.
-            try
-            {
-                Process.Start(new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false });
-            }
-            catch (Win32Exception)
-            {
-            }
         }
     }
 
