@@ -80,6 +80,7 @@ public class NetViewTests : IDisposable
 	[Fact]
 	public void SavedSelectionIsCheckedAgainAfterLoading()
 	{
+		string file = Path.Combine(root, "selection.smnsel");
 		Ui.Run(() =>
 		{
 			string[] saved;
@@ -89,12 +90,14 @@ public class NetViewTests : IDisposable
 				tree.FindNode(@"\\COMP\docs\sub").Checked = true;
 				tree.FindNode(one).Checked = true;
 				saved = Checked(form);
+				// File > Network view selection > Save as... writes the Network view tab.
+				Ui.Call(form, "SaveStateCustom", Ui.Get<TabPage>(form, "tabPage3"), file);
 			}
 			Assert.Equal(new[] { one, @"\\COMP\docs\sub" }, saved);
 			using (Form1 form = new Form1())
 			{
 				Ui.Get<FolderView>(form, "folderView1").FindNode(Path.Combine(root, "local", "two")).Checked = true;
-				Ui.Call(form, "CheckNodePaths", new object[] { saved });
+				Ui.Call(form, "RestoreStateCustom", Ui.Get<TabPage>(form, "tabPage3"), file);
 				Assert.Equal(saved, Checked(form));
 			}
 		});

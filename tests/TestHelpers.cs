@@ -22,6 +22,15 @@ public static class Ui
 		{
 			if (invoker == null)
 			{
+				// The program's per-user folder (XDG_CONFIG_HOME under Mono) is a temporary one, so
+				// that Form1_Load and Form1_Closing leave the real user's settings alone.
+				string config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SearchLAN.Tests.config");
+				if (System.IO.Directory.Exists(config))
+				{
+					System.IO.Directory.Delete(config, true);
+				}
+				System.IO.Directory.CreateDirectory(config);
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
 				ManualResetEvent ready = new ManualResetEvent(false);
 				Thread thread = new Thread(() =>
 				{
