@@ -29,7 +29,6 @@ public class ReportTests
 				ReportList list = Ui.Get<ReportList>(form, "listView2");
 				Fill(list, Ui.Get<OptionsDialog>(form, "options"), rows);
 				test(form, list);
-				form.Close();
 			}
 		});
 	}
@@ -114,6 +113,11 @@ public class ReportTests
 		var rows = Enumerable.Range(0, 150).Select(i => ("file" + i + ".txt", "/d", (long)i, (uint)i)).ToArray();
 		With((form, list) =>
 		{
+			// Wider than the page, so that fitting the page makes the rows smaller.
+			foreach (ColumnHeader column in list.Columns)
+			{
+				column.Width = 150;
+			}
 			PreviewPrintController preview = new PreviewPrintController();
 			list.PrintDocument.PrintController = preview;
 			Ui.Click(form, "menuItem40_Click");

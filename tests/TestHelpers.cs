@@ -14,6 +14,9 @@ using Xunit;
 public static class Ui
 {
 	private static Control invoker;
+
+	[System.Runtime.InteropServices.DllImport("libX11")]
+	private static extern IntPtr XOpenDisplay(IntPtr name);
 	private static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
 
 	private static Control Invoker
@@ -31,19 +34,37 @@ public static class Ui
 				}
 				System.IO.Directory.CreateDirectory(config);
 				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+				// On a loaded machine Mono's Windows Forms now and then fails to open a new Xvfb
+				// display unless the process has opened it once itself.
+				XOpenDisplay(IntPtr.Zero);
 				ManualResetEvent ready = new ManualResetEvent(false);
+				Exception failure = null;
 				Thread thread = new Thread(() =>
 				{
-					Form host = new Form();
-					host.ShowInTaskbar = false;
-					IntPtr handle = host.Handle;
-					invoker = host;
-					System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
-					answerer.Interval = 100;
-					answerer.Tick += (s, e) => AnswerOpenDialog();
-					answerer.Start();
+					Form host = null;
+					try
+					{
+						host = new Form();
+						host.ShowInTaskbar = false;
+						IntPtr handle = host.Handle;
+						System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
+						answerer.Interval = 100;
+						answerer.Tick += (s, e) => AnswerOpenDialog();
+						answerer.Start();
+					}
+					catch (Exception ex)
+					{
+						failure = ex;
+					}
+					if (failure == null)
+					{
+						invoker = host;
+					}
 					ready.Set();
-					Application.Run();
+					if (failure == null)
+					{
+						Application.Run();
+					}
 				});
 				thread.SetApartmentState(ApartmentState.STA);
 				thread.IsBackground = true;
@@ -51,6 +72,10 @@ public static class Ui
 				if (!ready.WaitOne(30000))
 				{
 					throw new TimeoutException("The UI thread did not start: is there a display?");
+				}
+				if (failure != null)
+				{
+					throw new Exception("The UI thread did not start: " + failure.Message, failure);
 				}
 			}
 			return invoker;
