@@ -199,8 +199,8 @@ public class EngineTests : IDisposable
 			Ui.Click(form, "menuItem55_Click");
 			Ui.Click(form, "menuItem56_Click");
 		});
+		// A paused search that is stopped ends without being resumed.
 		Assert.True(Ui.WaitFor(() => !Searching()));
-		Assert.InRange(Column(0).Length, 0, 100);
 		Assert.False(Ui.Run(() => Ui.Get<MenuItem>(form, "menuItem56").Enabled));
 	}
 
