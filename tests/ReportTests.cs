@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SearchLAN;
 using Xunit;
@@ -247,5 +248,29 @@ public class ReportTests
 			Assert.Empty(list.Items);
 			Assert.Equal(0, list.nCheckedCount);
 		}, abc);
+	}
+
+	[Fact]
+	public async Task EditNameAndDescriptionFromTheReportTab()
+	{
+		Form1 form = Ui.Run(() => new Form1());
+		Ui.Run(() => form.Show());
+		// The dialog is modal: the click waits on another thread while the test fills it in.
+		Task click = Task.Run(() => Ui.Run(() => Ui.Click(form, "tabPage7_Click")));
+		EditReportND dialog = null;
+		Assert.True(Ui.WaitFor(() => (dialog = Application.OpenForms.OfType<EditReportND>().FirstOrDefault(f => f.Visible)) != null));
+		Ui.Run(() =>
+		{
+			dialog.textBox1.Text = "Music";
+			dialog.textBox2.Text = "mp3 files";
+			dialog.DialogResult = DialogResult.OK;
+		});
+		await click;
+		Ui.Run(() =>
+		{
+			Assert.Equal("Music", Ui.Get<TabPage>(form, "tabPage7").Text);
+			Assert.Equal("mp3 files", Ui.Get<Label>(form, "label24").Text);
+			form.Dispose();
+		});
 	}
 }
