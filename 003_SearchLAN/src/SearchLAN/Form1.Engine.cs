@@ -1,8 +1,5 @@
 using System;
-using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
-using Control1;
 using SkySoftware.FolderViewControl;
 
 namespace SearchLAN

@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Control1;
 using ShortCutLib;
-using SkySoftware.FolderViewControl;
 
 namespace SearchLAN
 {

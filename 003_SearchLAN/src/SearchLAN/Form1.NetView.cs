@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
-using Control1;
 using SkySoftware.FolderViewControl;
 
 namespace SearchLAN

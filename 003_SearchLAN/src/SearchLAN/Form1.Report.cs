@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
-using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Control1;
-using SkySoftware.FolderViewControl;
 
 namespace SearchLAN
 {
