@@ -204,6 +204,34 @@ public class EngineTests : IDisposable
 		Assert.False(Ui.Run(() => Ui.Get<MenuItem>(form, "menuItem56").Enabled));
 	}
 
+	/// <summary>
+	/// The workers wait while a batch waits for the report (here the window is kept busy), so a
+	/// stopped search ends soon, and what it had found still goes into the report.
+	/// </summary>
+	[Fact]
+	public void StopEndsSearchThatOutranTheReport()
+	{
+		string pub = Path.Combine(root, "WORKGROUP", "SERVER2", "pub");
+		for (int i = 0; i < 2000; i++)
+		{
+			Directory.CreateDirectory(Path.Combine(pub, "d" + i / 200));
+			File.WriteAllText(Path.Combine(pub, "d" + i / 200, i + ".txt"), "");
+		}
+		Set("textBox9", "50");
+		Set("comboBox1", "files");
+		Set("comboBox13", "*");
+		Ui.Run(() =>
+		{
+			Ui.Click(form, "menuItem11_Click");
+			Thread.Sleep(1000);
+			Ui.Click(form, "menuItem56_Click");
+		});
+		Assert.True(Ui.WaitFor(() => !Searching(), 5000));
+		string[] names = Column(0);
+		Assert.InRange(names.Length, 1, 550);
+		Assert.Equal(names.Length, names.Distinct().Count());
+	}
+
 	[Fact]
 	public void IpSettingsReachComputerByAddress()
 	{

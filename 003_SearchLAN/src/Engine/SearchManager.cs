@@ -28,7 +28,9 @@ namespace SearchLAN
     /// The search engine behind ISearchManager. Start queues the resources to look through as jobs;
     /// worker threads (as many as the thread count) take the jobs, report what they find and queue
     /// the computers, shares and folders they come across as further jobs. Results reach the report
-    /// on the list view's own thread, through the receiver's AddResult.
+    /// on the list view's own thread, through the receiver's AddResult, a batch on each tick of a
+    /// timer, so that the window's other timers and painting get their turn. A worker waits while a
+    /// batch waits for the report, so the search goes no faster than the report fills.
     /// </summary>
     /// <remarks>
     /// AddResult blocks its caller while the receiver is paused, and here its caller is the UI
@@ -52,11 +54,14 @@ namespace SearchLAN
         private int nBusy;
         private volatile bool bStopped;
         private bool bPaused;
+        private const int nBatch = 500;
+        private readonly System.Windows.Forms.Timer delivery = new System.Windows.Forms.Timer();
 
-        /// <summary>
-        /// A delivery of results is waiting on the UI thread.
-        /// </summary>
-        private bool bPosted;
+        public SearchManager()
+        {
+            delivery.Interval = 10;
+            delivery.Tick += delegate { Deliver(); };
+        }
 
         /// <summary>
         /// True from Start until the last result is in the report.
@@ -81,9 +86,10 @@ namespace SearchLAN
             mountPoints = MountPoints();
             jobs.Clear();
             results.Clear();
-            bStopped = bPaused = bPosted = false;
+            bStopped = bPaused = false;
             running.Set();
             IsSearching = true;
+            delivery.Start();
             status->nState = 1;
             status->nFound = 0;
             SetScanning("");
@@ -137,7 +143,6 @@ namespace SearchLAN
             Module.ResumeResults(receiver);
             status->nState = 1;
             running.Set();
-            Post();
         }
 
         /// <summary>
@@ -151,6 +156,10 @@ namespace SearchLAN
                 {
                     bStopped = true;
                     Monitor.PulseAll(jobs);
+                }
+                lock (results)
+                {
+                    Monitor.PulseAll(results);
                 }
                 Resume();
             }
@@ -167,8 +176,7 @@ namespace SearchLAN
 
         /// <summary>
         /// A worker: runs jobs until none is left and none is running (or the search is stopped),
-        /// holding before each while paused. A folder that can't be read is passed over. The last worker to end sends the last
-        /// delivery, which ends the search.
+        /// holding before each while paused. A folder that can't be read is passed over.
         /// </summary>
         private void Work()
         {
@@ -207,14 +215,9 @@ namespace SearchLAN
                     Monitor.PulseAll(jobs);
                 }
             }
-            bool bLast;
             lock (jobs)
             {
-                bLast = --nWorkers == 0;
-            }
-            if (bLast)
-            {
-                Post();
+                nWorkers--;
             }
         }
 
@@ -449,61 +452,44 @@ namespace SearchLAN
                     result.nSize = ((FileInfo)info).Length;
                 }
             }
-            bool bPost;
             lock (results)
             {
+                while (results.Count >= nBatch && !bStopped)
+                {
+                    Monitor.Wait(results);
+                }
                 results.Enqueue(result);
-                bPost = !bPosted;
-                bPosted = true;
             }
             Interlocked.Increment(ref status->nFound);
-            if (bPost)
-            {
-                Post();
-            }
-        }
-
-        private void Post()
-        {
-            try
-            {
-                listView.BeginInvoke((MethodInvoker)Deliver);
-            }
-            catch (InvalidOperationException)
-            {
-                // The window has closed.
-            }
         }
 
         /// <summary>
         /// On the UI thread: puts waiting results into the report, a few hundred at a time so that
-        /// the window keeps answering, unless the search is paused. Once the workers have ended
-        /// and nothing waits, the search is over (status state 0), which timer1 notices.
+        /// the window keeps answering, unless the search is paused, and lets the workers go on. Once
+        /// the workers have ended and nothing waits, the search is over (status state 0), which
+        /// timer1 notices.
         /// </summary>
         private void Deliver()
         {
             List<SearchResult> batch = new List<SearchResult>();
-            bool bMore;
             lock (results)
             {
-                while (!bPaused && results.Count > 0 && batch.Count < 500)
+                while (!bPaused && results.Count > 0 && batch.Count < nBatch)
                 {
                     batch.Add(results.Dequeue());
                 }
-                bMore = bPosted = !bPaused && results.Count > 0;
+                Monitor.PulseAll(results);
             }
             sbyte* empty = Text(0, "");
-            listView.BeginUpdate();
-            foreach (SearchResult result in batch)
+            if (batch.Count > 0)
             {
-                Module.AddResult(receiver, (int)result.nTarget, Text(1, result.nTarget.ToString()), empty, Text(2, result.domain), Text(3, result.name), Text(4, result.path), Text(5, result.fullPath), result.nSize,
-                    Text(6, Time(result.nCreated)), result.nCreated, Text(7, Time(result.nModified)), result.nModified, Text(8, Time(result.nAccessed)), result.nAccessed, Text(9, result.description), empty, empty, empty);
-            }
-            listView.EndUpdate();
-            if (bMore)
-            {
-                Post();
-                return;
+                listView.BeginUpdate();
+                foreach (SearchResult result in batch)
+                {
+                    Module.AddResult(receiver, (int)result.nTarget, Text(1, result.nTarget.ToString()), empty, Text(2, result.domain), Text(3, result.name), Text(4, result.path), Text(5, result.fullPath), result.nSize,
+                        Text(6, Time(result.nCreated)), result.nCreated, Text(7, Time(result.nModified)), result.nModified, Text(8, Time(result.nAccessed)), result.nAccessed, Text(9, result.description), empty, empty, empty);
+                }
+                listView.EndUpdate();
             }
             lock (jobs)
             lock (results)
@@ -511,6 +497,7 @@ namespace SearchLAN
                 if (!bPaused && nWorkers == 0 && results.Count == 0 && IsSearching)
                 {
                     IsSearching = false;
+                    delivery.Stop();
                     status->nState = 0;
                 }
             }
