@@ -104,14 +104,15 @@ public class ReportTests
 
 	/// <summary>
 	/// Counts the pages through a preview controller, with and without FitToPage, then prints to
-	/// the default printer (the CUPS PDF queue) and counts the pages of the PDF it writes.
+	/// the default printer (the CUPS PDF queue) and counts the pages of the PDF it writes and finds
+	/// the items' names and paths in its text.
 	/// </summary>
 	[Fact]
 	public void PrintProducesPages()
 	{
 		DateTime start = DateTime.Now.AddSeconds(-2);
 		int pages = 0, fitPages = 0;
-		var rows = Enumerable.Range(0, 150).Select(i => ("file" + i + ".txt", "/d", (long)i, (uint)i)).ToArray();
+		var rows = Enumerable.Range(0, 150).Select(i => ("item" + i + ".txt", "/d", (long)i, (uint)i)).ToArray();
 		With((form, list) =>
 		{
 			// Wider than the page, so that fitting the page makes the rows smaller.
@@ -144,8 +145,13 @@ public class ReportTests
 		}
 		Assert.NotNull(pdf);
 		string content = File.ReadAllText(pdf);
+		var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+		string text = pdftotext.StandardOutput.ReadToEnd();
+		pdftotext.WaitForExit();
 		File.Delete(pdf);
 		Assert.Equal(fitPages, Regex.Matches(content, @"/Type\s*/Page[^s]").Count);
+		Assert.Matches(@"item0\.txt +/d", text);
+		Assert.Contains("item149.txt", text);
 	}
 
 	[Fact]

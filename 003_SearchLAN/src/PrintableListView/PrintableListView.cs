@@ -135,7 +135,9 @@ namespace PrintableListView
 		/// Each page has the title, the column headers and as many rows as fit. Column widths in
 		/// pixels are taken as hundredths of an inch, the page's unit; FitToPage scales the whole
 		/// page so that the shown columns fill the width between the margins, otherwise columns
-		/// past the right margin are cut off.
+		/// past the right margin are cut off. A printer's page is drawn in points, scaled to
+		/// hundredths of an inch and with fonts enlarged to match: libgdiplus places printed text in
+		/// points whatever the page unit, so in another unit the text misses its cells.
 		/// </summary>
 		private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
@@ -148,6 +150,13 @@ namespace PrintableListView
 				nWidth += column.Width;
 			}
 			float scale = (m_fitToPage && nWidth > 0) ? (float)bounds.Width / nWidth : 1;
+			float points = 1;
+			if (!PrintDocument.PrintController.IsPreview)
+			{
+				points = 0.72f;
+				g.PageUnit = GraphicsUnit.Point;
+				g.ScaleTransform(points, points);
+			}
 			g.TranslateTransform(bounds.Left, bounds.Top);
 			g.ScaleTransform(scale, scale);
 			g.SetClip(new RectangleF(0, 0, bounds.Width / scale, bounds.Height / scale));
@@ -155,14 +164,14 @@ namespace PrintableListView
 			float y = 0;
 			if (m_title.Length > 0)
 			{
-				using (Font titleFont = new Font(Font.FontFamily, Font.Size * 1.5f, FontStyle.Bold))
+				using (Font titleFont = new Font(Font.FontFamily, Font.Size * 1.5f / points, FontStyle.Bold))
 				{
 					g.DrawString(m_title, titleFont, Brushes.Black, 0, 0);
 					y = titleFont.GetHeight(g) * 1.5f;
 				}
 			}
-			float lineHeight = Font.GetHeight(g) + 4;
-			using (Font headerFont = new Font(Font, FontStyle.Bold))
+			float lineHeight = Font.GetHeight(g) / points + 4;
+			using (Font headerFont = new Font(Font.FontFamily, Font.SizeInPoints / points, FontStyle.Bold))
 			{
 				PrintRow(g, columns, y, lineHeight, null, headerFont, Brushes.Black);
 			}
@@ -173,8 +182,9 @@ namespace PrintableListView
 			{
 				ListViewItem item = Items[m_nPrintItem++];
 				using (Brush brush = new SolidBrush(item.ForeColor))
+				using (Font font = new Font(item.Font.FontFamily, item.Font.SizeInPoints / points, item.Font.Style))
 				{
-					PrintRow(g, columns, y, lineHeight, item, item.Font, brush);
+					PrintRow(g, columns, y, lineHeight, item, font, brush);
 				}
 				y += lineHeight;
 			}
