@@ -188,12 +188,17 @@ public class StateTests : IDisposable
 				F<TextBox>(form, "textBox9").Text = "12";
 				Ui.Click(form, "menuItem113_Click");
 				F<ListView>(form, "listView2").Columns[0].DisplayIndex = 2;
+				Ui.Click(form, "menuItem138_Click");
 				form.Close();
 			}
 			using (Form1 form = Open())
 			{
 				Assert.Equal("12", F<TextBox>(form, "textBox9").Text);
 				Assert.Equal(2, F<ListView>(form, "listView2").Columns[0].DisplayIndex);
+				// Size stayed hidden, its View columns item unticked: one click shows it.
+				Assert.False(F<MenuItem>(form, "menuItem138").Checked);
+				Ui.Click(form, "menuItem138_Click");
+				Assert.True(F<ListView>(form, "listView2").Columns[2].Width > 0);
 				Ui.Click(form, "menuItem148_Click");
 				Assert.Equal("50", F<TextBox>(form, "textBox9").Text);
 				Assert.Equal(0, F<ListView>(form, "listView2").Columns[0].DisplayIndex);

@@ -315,6 +315,12 @@ namespace SearchLAN
 						listView.Columns[i].Text = headers[i];
 						listView.Columns[i].Width = widths[i];
 					}
+					// The View columns items tick as their columns are shown.
+					MenuItem[] columnItems = { menuItem136, menuItem137, menuItem138, menuItem139, menuItem140, menuItem141, menuItem142, menuItem143, menuItem144 };
+					for (int i = 0; i < columnItems.Length; i++)
+					{
+						ResizeColumn(columnItems[i], i, false);
+					}
 					fixed (int* pnOrder = nOrder)
 					{
 						Module.LSSetColOrderArray(listView.Handle.ToPointer(), nOrder.Length, pnOrder);
