@@ -240,9 +240,9 @@ public class ReportTests
 		{
 			Ui.Click(form, "contextMenu1_Popup");
 			Assert.False(Ui.Get<MenuItem>(form, "menuItem48").Enabled);
+			// Selecting a row gives back the items, and their shortcuts (Ctrl+P), with no popup.
 			list.Items[0].Selected = true;
-			Ui.Click(form, "contextMenu1_Popup");
-			Assert.True(Ui.Get<MenuItem>(form, "menuItem48").Enabled);
+			Assert.True(Ui.Get<MenuItem>(form, "menuItem123").Enabled);
 			// Edit Description: the selected rows differ, so the dialog starts empty and OK empties both.
 			list.Items[1].SubItems[7].Text = "x";
 			list.Items[1].Selected = true;

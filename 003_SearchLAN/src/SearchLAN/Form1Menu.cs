@@ -484,6 +484,7 @@ namespace SearchLAN
 		{
 			bSkipResizeColumns = true;	// do not set column widths for this property change
 			nHintCounter = 2; // As soon as possible ...
+			contextMenu1_Popup(sender, e);
 		}
 
 		private void checkBox7_CheckedChanged(object sender, System.EventArgs e)
