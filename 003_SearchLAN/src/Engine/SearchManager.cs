@@ -54,7 +54,15 @@ namespace SearchLAN
         private int nBusy;
         private volatile bool bStopped;
         private bool bPaused;
+
+        /// <summary>
+        /// The most results that wait for the report, and that one delivery puts into it.
+        /// </summary>
         private const int nBatch = 500;
+
+        /// <summary>
+        /// Ticks on the UI thread while a search runs; each tick delivers a batch.
+        /// </summary>
         private readonly System.Windows.Forms.Timer delivery = new System.Windows.Forms.Timer();
 
         public SearchManager()
@@ -480,9 +488,9 @@ namespace SearchLAN
                 }
                 Monitor.PulseAll(results);
             }
-            sbyte* empty = Text(0, "");
             if (batch.Count > 0)
             {
+                sbyte* empty = Text(0, "");
                 listView.BeginUpdate();
                 foreach (SearchResult result in batch)
                 {

@@ -164,7 +164,7 @@ namespace PrintableListView
 			float y = 0;
 			if (m_title.Length > 0)
 			{
-				using (Font titleFont = new Font(Font.FontFamily, Font.Size * 1.5f / points, FontStyle.Bold))
+				using (Font titleFont = new Font(Font.FontFamily, Font.SizeInPoints * 1.5f / points, FontStyle.Bold))
 				{
 					g.DrawString(m_title, titleFont, Brushes.Black, 0, 0);
 					y = titleFont.GetHeight(g) * 1.5f;
