@@ -90,7 +90,7 @@ internal class Module
     /// only for the 32-bit msvcrt, so a 64-bit load fails to resolve it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity,
-    DllImport("msvcrt", CallingConvention=CallingConvention.Winapi,
+    DllImport("msvcrt", CallingConvention=CallingConvention.Cdecl,
     PreserveSig=true, EntryPoint="??2@YAPAXIPAX@Z")]
     public static extern unsafe int PlacementNew(void* Size, uint unknown, void* _Where);
 
