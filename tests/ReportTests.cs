@@ -216,6 +216,29 @@ public class ReportTests
 		}, abc);
 	}
 
+	/// <summary>
+	/// The receiver's caller may be the search thread: the rows still reach the list, on its own
+	/// thread.
+	/// </summary>
+	[Fact]
+	public void ResultsFromAnotherThreadReachTheReport()
+	{
+		Form1 form = Ui.Run(() => { Form1 shown = new Form1(); shown.Show(); Ui.Get<TabControl>(shown, "tabControl1").SelectedIndex = 2; return shown; });
+		bool check = Control.CheckForIllegalCrossThreadCalls;
+		Control.CheckForIllegalCrossThreadCalls = true;
+		try
+		{
+			ReportList list = Ui.Run(() => Ui.Get<ReportList>(form, "listView2"));
+			Fill(list, Ui.Run(() => Ui.Get<OptionsDialog>(form, "options")), abc);
+			Assert.Equal(new[] { "A", "B", "C" }, Ui.Run(() => Names(list)));
+		}
+		finally
+		{
+			Control.CheckForIllegalCrossThreadCalls = check;
+			Ui.Run(() => form.Dispose());
+		}
+	}
+
 	[Fact]
 	public void HidesAndShowsColumns()
 	{

@@ -115,7 +115,12 @@ internal partial class Module
         ListViewItem listViewItem = new ListViewItem(new string(pszName), 0);
         listViewItem.Checked = false;
         listViewItem.SubItems.Add(new string(pszPath));
-        string value = CreateSizeString(nSize, GetOptions((byte*)a + 8).comboBox10.SelectedIndex);
+        // The caller may be the search thread, so the list view and the options are touched only on
+        // the list view's own thread.
+        ListView listView = GetListView((byte*)a + 4);
+        OptionsDialog options = GetOptions((byte*)a + 8);
+        int nSizeUnit = listView.InvokeRequired ? (int)listView.Invoke(new Func<int>(() => options.comboBox10.SelectedIndex)) : options.comboBox10.SelectedIndex;
+        string value = CreateSizeString(nSize, nSizeUnit);
         listViewItem.SubItems.Add(value);
         listViewItem.SubItems.Add(new string(pszTarget));
         listViewItem.SubItems.Add(new string(pszCreated));
@@ -127,10 +132,19 @@ internal partial class Module
         // formatted text.
         listViewItem.Tag = new CListViewItemTag(nSize, nCreated, nModified, nAccessed);
         // The flag is checked again because a pause can start while the item is being built; in
-        // that case this item is not added.
-        if (*(sbyte*)((byte*)a + 16) == 0)
+        // that case this item waits for ResumeResults too.
+        while (*(sbyte*)((byte*)a + 16) != 0)
         {
-            GetListView((byte*)a + 4).Items.Add(listViewItem);
+            Thread.Sleep(100);
+        }
+        MethodInvoker add = () => listView.Items.Add(listViewItem);
+        if (listView.InvokeRequired)
+        {
+            listView.Invoke(add);
+        }
+        else
+        {
+            add();
         }
         *(int*)((byte*)a + 20) = *(int*)((byte*)a + 20) + -1;
         return 0;
