@@ -95,12 +95,11 @@ internal class Module
     public static extern unsafe int PlacementNew(void* Size, uint unknown, void* _Where);
 
     /// <summary>
-    /// Narrows both the slot and the new value to 32 bits, so this exchange keeps the full pointer
-    /// only in a 32-bit process; in a 64-bit process the upper half of the address is lost.
+    /// Exchanges the whole pointer, so the full address is kept in a 32-bit and a 64-bit process.
     /// </summary>
     public static unsafe void* InterlockedExchangePointer(void** pp, void* pNew)
     {
-        return (void*)Module.InterlockedExchange((int*)pp, (int)pNew);
+        return (void*)System.Threading.Interlocked.Exchange(ref *(System.IntPtr*)pp, (System.IntPtr)pNew);
     }
 
     public static uint GetConstantThree()
