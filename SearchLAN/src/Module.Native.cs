@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// Native types that the module's signatures name. The receivers are raw blocks whose layout the
-/// comments in Module.3.cs give; the structs only name them.
+/// comments in Module.Receivers.cs give; the structs only name them.
 /// </summary>
 public struct HINSTANCE__
 {
@@ -37,7 +37,7 @@ internal partial class Module
     /// CStringResultReceiver's constructor: allocates the three handle slots (list view, options,
     /// log) and clears the pause flag and the counter.
     /// </summary>
-    public static unsafe CStringResultReceiver* ke(CStringResultReceiver* a)
+    public static unsafe CStringResultReceiver* ConstructResultReceiver(CStringResultReceiver* a)
     {
         byte* p = (byte*)a;
         *(int*)p = 0;
@@ -52,7 +52,7 @@ internal partial class Module
     /// <summary>
     /// CStringResultReceiver's destructor: frees the three handles.
     /// </summary>
-    public static unsafe void ko(CStringResultReceiver* a)
+    public static unsafe void DestructResultReceiver(CStringResultReceiver* a)
     {
         for (int offset = 4; offset <= 12; offset += 4)
         {
@@ -65,7 +65,7 @@ internal partial class Module
     /// <summary>
     /// CStringResultReceiverForNode's constructor: allocates the node handle slot.
     /// </summary>
-    public static unsafe CStringResultReceiverForNode* kv(CStringResultReceiverForNode* a)
+    public static unsafe CStringResultReceiverForNode* ConstructNodeReceiver(CStringResultReceiverForNode* a)
     {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));

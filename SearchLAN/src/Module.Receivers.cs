@@ -25,7 +25,7 @@ internal partial class Module
         {
             if (ptr != null)
             {
-                result = ke(ptr);
+                result = ConstructResultReceiver(ptr);
             }
             else
             {
@@ -51,7 +51,7 @@ internal partial class Module
     {
         if (a != null)
         {
-            ko(a);
+            DestructResultReceiver(a);
             delete(a);
         }
     }
@@ -162,7 +162,7 @@ internal partial class Module
         {
             if (ptr != null)
             {
-                result = kv(ptr);
+                result = ConstructNodeReceiver(ptr);
             }
             else
             {
