@@ -24,7 +24,7 @@ namespace SearchLAN
 			unsafe
 			{
 				searchManager = Module.CreateSearchManager();
-				shellStatus = (IShellStatus*)Module.@new((uint)sizeof(IShellStatus));
+				shellStatus = (IShellStatus*)Module.Allocate((uint)sizeof(IShellStatus));
 				*shellStatus = new IShellStatus();
 				resultReceiver = Module.CreateResultReceiver();
 				Module.SetResultListView(resultReceiver, listView2);

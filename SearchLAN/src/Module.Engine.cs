@@ -58,7 +58,7 @@ internal partial class Module
     /// </summary>
     public static unsafe partial ISearchManager* CreateSearchManager()
     {
-        ISearchManager* manager = (ISearchManager*)@new((uint)sizeof(ISearchManager));
+        ISearchManager* manager = (ISearchManager*)Allocate((uint)sizeof(ISearchManager));
         manager->hManager = GCHandle.ToIntPtr(GCHandle.Alloc(new SearchManager()));
         return manager;
     }

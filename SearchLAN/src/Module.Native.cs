@@ -20,12 +20,12 @@ public struct CStringResultReceiverForNode
 
 internal partial class Module
 {
-    public static unsafe partial void* @new(uint size)
+    public static unsafe partial void* Allocate(uint size)
     {
         return Marshal.AllocHGlobal((int)size).ToPointer();
     }
 
-    public static unsafe partial void delete(void* pointer)
+    public static unsafe partial void Free(void* pointer)
     {
         if (pointer != null)
         {
@@ -37,26 +37,26 @@ internal partial class Module
     /// CStringResultReceiver's constructor: allocates the three handle slots (list view, options,
     /// log) and clears the pause flag and the counter.
     /// </summary>
-    public static unsafe CStringResultReceiver* ConstructResultReceiver(CStringResultReceiver* a)
+    public static unsafe CStringResultReceiver* ConstructResultReceiver(CStringResultReceiver* receiver)
     {
-        byte* p = (byte*)a;
+        byte* p = (byte*)receiver;
         *(int*)p = 0;
         *(int*)(p + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(int*)(p + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(int*)(p + 12) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
         *(int*)(p + 16) = 0;
         *(int*)(p + 20) = 0;
-        return a;
+        return receiver;
     }
 
     /// <summary>
     /// CStringResultReceiver's destructor: frees the three handles.
     /// </summary>
-    public static unsafe void DestructResultReceiver(CStringResultReceiver* a)
+    public static unsafe void DestructResultReceiver(CStringResultReceiver* receiver)
     {
         for (int offset = 4; offset <= 12; offset += 4)
         {
-            int* slot = (int*)((byte*)a + offset);
+            int* slot = (int*)((byte*)receiver + offset);
             GCHandle.FromIntPtr(new IntPtr(*slot)).Free();
             *slot = 0;
         }
@@ -65,19 +65,19 @@ internal partial class Module
     /// <summary>
     /// CStringResultReceiverForNode's constructor: allocates the node handle slot.
     /// </summary>
-    public static unsafe CStringResultReceiverForNode* ConstructNodeReceiver(CStringResultReceiverForNode* a)
+    public static unsafe CStringResultReceiverForNode* ConstructNodeReceiver(CStringResultReceiverForNode* receiver)
     {
-        *(int*)a = 0;
-        *(int*)((byte*)a + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
-        return a;
+        *(int*)receiver = 0;
+        *(int*)((byte*)receiver + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
+        return receiver;
     }
 
     /// <summary>
     /// Sets the tree node that a node receiver fills.
     /// </summary>
-    public static unsafe void SetNodeReceiverNode(CStringResultReceiverForNode* a, object node)
+    public static unsafe void SetNodeReceiverNode(CStringResultReceiverForNode* receiver, object node)
     {
-        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)a + 4)));
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)receiver + 4)));
         handle.Target = node;
     }
 

@@ -16,100 +16,93 @@ internal partial class Module
     /// </summary>
     public static unsafe CStringResultReceiver* CreateResultReceiver()
     {
-        CStringResultReceiver* ptr = (CStringResultReceiver*)@new(24u);
-        bool flag = false;
-        CStringResultReceiver* result;
-        // If the initialiser throws, flag stays false and the finally block frees the block, so no
-        // half-built receiver leaks. A failed allocation returns null.
+        CStringResultReceiver* block = (CStringResultReceiver*)Allocate(24u);
+        bool constructed = false;
+        CStringResultReceiver* receiver;
+        // If the initialiser throws, constructed stays false and the finally block frees the block,
+        // so no half-built receiver leaks. A failed allocation returns null.
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                result = ConstructResultReceiver(ptr);
+                receiver = ConstructResultReceiver(block);
             }
             else
             {
-                result = null;
+                receiver = null;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr);
+                Free(block);
             }
         }
-        return result;
+        return receiver;
     }
 
     /// <summary>
     /// A null pointer is ignored, so calling this on a receiver that was never created does
     /// nothing.
     /// </summary>
-    public static unsafe void DeleteResultReceiver(CStringResultReceiver* a)
+    public static unsafe void DeleteResultReceiver(CStringResultReceiver* receiver)
     {
-        if (a != null)
+        if (receiver != null)
         {
-            DestructResultReceiver(a);
-            delete(a);
+            DestructResultReceiver(receiver);
+            Free(receiver);
         }
     }
 
-    public static unsafe void SetResultListView(CStringResultReceiver* a, ListView pListView)
+    public static unsafe void SetResultListView(CStringResultReceiver* receiver, ListView pListView)
     {
         // The slot already holds an allocated handle; only its target is swapped, so the receiver
         // can be pointed at a new list without reallocating.
-        IntPtr target = new IntPtr(*(int*)((byte*)a + 4));
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = pListView;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)((byte*)receiver + 4));
+        handle.Target = pListView;
     }
 
-    public static unsafe void SetResultOptions(CStringResultReceiver* a, OptionsDialog options)
+    public static unsafe void SetResultOptions(CStringResultReceiver* receiver, OptionsDialog options)
     {
-        IntPtr target = new IntPtr(*(int*)((byte*)a + 8));
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = options;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)((byte*)receiver + 8));
+        handle.Target = options;
     }
 
-    public static unsafe void SetResultLog(CStringResultReceiver* a, StreamWriter pLog)
+    public static unsafe void SetResultLog(CStringResultReceiver* receiver, StreamWriter pLog)
     {
-        IntPtr target = new IntPtr(*(int*)((byte*)a + 12));
-        GCHandle gCHandle = (GCHandle)target;
-        gCHandle.Target = pLog;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)((byte*)receiver + 12));
+        handle.Target = pLog;
     }
 
     /// <summary>
     /// While the flag is set, AddResult blocks its caller, the native search thread, instead of
     /// dropping results.
     /// </summary>
-    public static unsafe void PauseResults(CStringResultReceiver* a)
+    public static unsafe void PauseResults(CStringResultReceiver* receiver)
     {
-        *(sbyte*)((byte*)a + 16) = 1;
+        *(sbyte*)((byte*)receiver + 16) = 1;
     }
 
-    public static unsafe void ResumeResults(CStringResultReceiver* a)
+    public static unsafe void ResumeResults(CStringResultReceiver* receiver)
     {
-        *(sbyte*)((byte*)a + 16) = 0;
+        *(sbyte*)((byte*)receiver + 16) = 0;
     }
 
-    public static unsafe int AddResult(CStringResultReceiver* a, int nTarget, sbyte* pszTarget, sbyte* pszProvider, sbyte* pszDomain, sbyte* pszName, sbyte* pszPath, sbyte* pszFullPath, long nSize, sbyte* pszCreated, uint nCreated, sbyte* pszModified, uint nModified, sbyte* pszAccessed, uint nAccessed, sbyte* pszDescription, sbyte* pszPermissions, sbyte* pszSecurity, sbyte* pszComment)
+    public static unsafe int AddResult(CStringResultReceiver* receiver, int nTarget, sbyte* pszTarget, sbyte* pszProvider, sbyte* pszDomain, sbyte* pszName, sbyte* pszPath, sbyte* pszFullPath, long nSize, sbyte* pszCreated, uint nCreated, sbyte* pszModified, uint nModified, sbyte* pszAccessed, uint nAccessed, sbyte* pszDescription, sbyte* pszPermissions, sbyte* pszSecurity, sbyte* pszComment)
     {
         // Returns 1 when no list view is attached; 0 means the result was accepted.
-        if (GetListView((byte*)a + 4) == null)
+        if (GetListView((byte*)receiver + 4) == null)
         {
             return 1;
         }
-        if (*(sbyte*)((byte*)a + 16) != 0)
+        // Waits in 100 ms steps until ResumeResults clears the flag.
+        while (*(sbyte*)((byte*)receiver + 16) != 0)
         {
-            // Waits in 100 ms steps until ResumeResults clears the flag.
-            do
-            {
-                Thread.Sleep(100);
-            }
-            while (*(sbyte*)((byte*)a + 16) != 0);
+            Thread.Sleep(100);
         }
-        *(int*)((byte*)a + 20) = *(int*)((byte*)a + 20) + 1;
+        *(int*)((byte*)receiver + 20) += 1;
         // The sub-items must follow the list's column order: path, size, target, created,
         // modified, accessed, description, comment.
         ListViewItem listViewItem = new ListViewItem(new string(pszName), 0);
@@ -117,11 +110,10 @@ internal partial class Module
         listViewItem.SubItems.Add(new string(pszPath));
         // The caller may be the search thread, so the list view and the options are touched only on
         // the list view's own thread.
-        ListView listView = GetListView((byte*)a + 4);
-        OptionsDialog options = GetOptions((byte*)a + 8);
+        ListView listView = GetListView((byte*)receiver + 4);
+        OptionsDialog options = GetOptions((byte*)receiver + 8);
         int nSizeUnit = listView.InvokeRequired ? (int)listView.Invoke(new Func<int>(() => options.comboBox10.SelectedIndex)) : options.comboBox10.SelectedIndex;
-        string value = CreateSizeString(nSize, nSizeUnit);
-        listViewItem.SubItems.Add(value);
+        listViewItem.SubItems.Add(CreateSizeString(nSize, nSizeUnit));
         listViewItem.SubItems.Add(new string(pszTarget));
         listViewItem.SubItems.Add(new string(pszCreated));
         listViewItem.SubItems.Add(new string(pszModified));
@@ -133,7 +125,7 @@ internal partial class Module
         listViewItem.Tag = new CListViewItemTag(nSize, nCreated, nModified, nAccessed);
         // The flag is checked again because a pause can start while the item is being built; in
         // that case this item waits for ResumeResults too.
-        while (*(sbyte*)((byte*)a + 16) != 0)
+        while (*(sbyte*)((byte*)receiver + 16) != 0)
         {
             Thread.Sleep(100);
         }
@@ -146,7 +138,7 @@ internal partial class Module
         {
             add();
         }
-        *(int*)((byte*)a + 20) = *(int*)((byte*)a + 20) + -1;
+        *(int*)((byte*)receiver + 20) -= 1;
         return 0;
     }
 
@@ -155,68 +147,64 @@ internal partial class Module
     /// </summary>
     public static unsafe CStringResultReceiverForNode* CreateNodeReceiver()
     {
-        CStringResultReceiverForNode* ptr = (CStringResultReceiverForNode*)@new(8u);
-        bool flag = false;
-        CStringResultReceiverForNode* result;
+        CStringResultReceiverForNode* block = (CStringResultReceiverForNode*)Allocate(8u);
+        bool constructed = false;
+        CStringResultReceiverForNode* receiver;
         try
         {
-            if (ptr != null)
+            if (block != null)
             {
-                result = ConstructNodeReceiver(ptr);
+                receiver = ConstructNodeReceiver(block);
             }
             else
             {
-                result = null;
+                receiver = null;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete(ptr);
+                Free(block);
             }
         }
-        return result;
+        return receiver;
     }
 
-    public static unsafe void DeleteNodeReceiver(CStringResultReceiverForNode* a)
+    public static unsafe void DeleteNodeReceiver(CStringResultReceiverForNode* receiver)
     {
-        if (a != null)
+        if (receiver != null)
         {
-            ReleaseNodeHandle(a);
-            delete(a);
+            ReleaseNodeHandle(receiver);
+            Free(receiver);
         }
     }
 
-    public static unsafe int AddNodeResult(CStringResultReceiverForNode* a, int nTarget, sbyte* pszTarget, sbyte* pszProvider, sbyte* pszDomain, sbyte* pszName, sbyte* pszPath, sbyte* pszFullPath, long nSize, sbyte* pszCreated, uint nCreated, sbyte* pszModified, uint nModified, sbyte* pszAccessed, uint nAccessed, sbyte* pszDescription, sbyte* pszPermissions, sbyte* pszSecurity, sbyte* pszComment)
+    public static unsafe int AddNodeResult(CStringResultReceiverForNode* receiver, int nTarget, sbyte* pszTarget, sbyte* pszProvider, sbyte* pszDomain, sbyte* pszName, sbyte* pszPath, sbyte* pszFullPath, long nSize, sbyte* pszCreated, uint nCreated, sbyte* pszModified, uint nModified, sbyte* pszAccessed, uint nAccessed, sbyte* pszDescription, sbyte* pszPermissions, sbyte* pszSecurity, sbyte* pszComment)
     {
-        if (GetNode((byte*)a + 4) == null)
+        if (GetNode((byte*)receiver + 4) == null)
         {
             return 1;
         }
-        // Leading backslashes (92) are skipped, so a name such as "\\\\host" is matched as "host".
-        if (*pszName == 92)
+        // Leading backslashes are skipped, so a name such as "\\\\host" is matched as "host".
+        while (*pszName == '\\')
         {
-            do
-            {
-                pszName++;
-            }
-            while (*pszName == 92);
+            pszName++;
         }
-        string name = Convert.ToString(new string(pszName));
+        string name = new string(pszName);
         // The node is expanded first so that its children exist before they are searched.
-        GetNode((byte*)a + 4).Expanded = true;
-        FOVTreeNode fOVTreeNode = GetNode((byte*)a + 4).FindChild(name);
-        if (fOVTreeNode != null)
+        GetNode((byte*)receiver + 4).Expanded = true;
+        FOVTreeNode match = GetNode((byte*)receiver + 4).FindChild(name);
+        if (match != null)
         {
-            fOVTreeNode.UserData = new CNodeData(new string(pszFullPath), nTarget);
+            match.UserData = new CNodeData(new string(pszFullPath), nTarget);
         }
         else
         {
             // If no direct child matches, each child's own children are searched too, so matches
             // reach two levels down. The first hit wins.
-            FOVTreeNode child = GetNode((byte*)a + 4).GetChild(false);
+            FOVTreeNode child = GetNode((byte*)receiver + 4).GetChild(false);
             while (child != null)
             {
                 if (string.Compare(child.DisplayName, name) == 0)
@@ -224,10 +212,10 @@ internal partial class Module
                     child.UserData = new CNodeData(new string(pszFullPath), nTarget);
                     break;
                 }
-                FOVTreeNode fOVTreeNode2 = child.FindChild(name);
-                if (fOVTreeNode2 != null)
+                FOVTreeNode grandchild = child.FindChild(name);
+                if (grandchild != null)
                 {
-                    fOVTreeNode2.UserData = new CNodeData(new string(pszFullPath), nTarget);
+                    grandchild.UserData = new CNodeData(new string(pszFullPath), nTarget);
                     break;
                 }
                 child = child.NextSibling;
@@ -240,33 +228,26 @@ internal partial class Module
     /// The slot is zeroed after the handle is freed so that the stale value cannot be turned back
     /// into a handle.
     /// </summary>
-    public static unsafe void ReleaseNodeHandle(CStringResultReceiverForNode* a)
+    public static unsafe void ReleaseNodeHandle(CStringResultReceiverForNode* receiver)
     {
-        int* ptr = (int*)((byte*)a + 4);
-        IntPtr target = new IntPtr(*ptr);
-        ((GCHandle)target).Free();
-        *ptr = 0;
+        int* slot = (int*)((byte*)receiver + 4);
+        ((GCHandle)new IntPtr(*slot)).Free();
+        *slot = 0;
     }
 
     private static unsafe ListView GetListView(byte* slot)
     {
-        IntPtr target = new IntPtr(*(int*)slot);
-        GCHandle gCHandle = (GCHandle)target;
-        return (ListView)gCHandle.Target;
+        return (ListView)((GCHandle)new IntPtr(*(int*)slot)).Target;
     }
 
     private static unsafe OptionsDialog GetOptions(byte* slot)
     {
-        IntPtr target = new IntPtr(*(int*)slot);
-        GCHandle gCHandle = (GCHandle)target;
-        return (OptionsDialog)gCHandle.Target;
+        return (OptionsDialog)((GCHandle)new IntPtr(*(int*)slot)).Target;
     }
 
     private static unsafe FOVTreeNode GetNode(byte* slot)
     {
-        IntPtr target = new IntPtr(*(int*)slot);
-        GCHandle gCHandle = (GCHandle)target;
-        return (FOVTreeNode)gCHandle.Target;
+        return (FOVTreeNode)((GCHandle)new IntPtr(*(int*)slot)).Target;
     }
 
     public static void SetFonts(Form form1, Font font, Font listfont)
@@ -288,7 +269,7 @@ internal partial class Module
         {
             return "";
         }
-        double num = nSize;
+        double size = nSize;
         switch (nSelectedIndex)
         {
         case 0:
@@ -296,19 +277,19 @@ internal partial class Module
         case 1:
             return Convert.ToString(nSize);
         case 2:
-            num *= 0.0009765625;
+            size /= 1024;
             break;
         case 3:
-            num *= 0.0009765625;
-            num *= 0.0009765625;
+            size /= 1024;
+            size /= 1024;
             break;
         case 4:
-            num *= 0.0009765625;
-            num *= 0.0009765625;
-            num *= 0.0009765625;
+            size /= 1024;
+            size /= 1024;
+            size /= 1024;
             break;
         }
-        return Convert.ToString(num);
+        return Convert.ToString(size);
     }
 
     public static unsafe int WinMain(HINSTANCE__* hInstance, HINSTANCE__* hPrevInstance, sbyte* lpCmdLine, int nCmdShow)
@@ -329,17 +310,13 @@ internal partial class Module
     /// <summary>
     /// Walks every node in the view's own order, not only the top-level nodes.
     /// </summary>
-    public static void UncheckAllNodes(FolderView folder_view)
+    public static void UncheckAllNodes(FolderView folderView)
     {
-        FOVTreeNode fOVTreeNode = folder_view.GetFirstNode();
-        if (fOVTreeNode != null)
+        FOVTreeNode node = folderView.GetFirstNode();
+        while (node != null)
         {
-            do
-            {
-                fOVTreeNode.Checked = false;
-                fOVTreeNode = folder_view.GetNextNode();
-            }
-            while (fOVTreeNode != null);
+            node.Checked = false;
+            node = folderView.GetNextNode();
         }
     }
 
@@ -352,7 +329,6 @@ internal partial class Module
     /// Refuses loading only when the file version differs from 1.2 and the control is a
     /// Control1Control; every other case loads.
     /// </summary>
-    [return: MarshalAs(UnmanagedType.U1)]
     public static bool AllowLoading(double dFileVersion, Control control)
     {
         if (dFileVersion != 1.2 && control is Control1.Control1Control)

@@ -7,12 +7,12 @@ internal partial class Module
     public static unsafe partial sbyte* DownloadVersion();
 
     /// <summary>
-    /// Memory from this allocator must be released with delete below, as the receiver factories in
+    /// Memory from this allocator must be released with Free below, as the receiver factories in
     /// this module do.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe partial void* @new(uint size);
+    public static unsafe partial void* Allocate(uint size);
 
     [SuppressUnmanagedCodeSecurity]
-    public static unsafe partial void delete(void* pointer);
+    public static unsafe partial void Free(void* pointer);
 }

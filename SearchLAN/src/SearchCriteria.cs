@@ -36,7 +36,8 @@ namespace SearchLAN
         private static readonly SearchTarget[] searchFor =
         {
             SearchTarget.File, SearchTarget.File | SearchTarget.Folder, SearchTarget.Folder, SearchTarget.Share,
-            SearchTarget.Computer, SearchTarget.Domain, SearchTarget.Printer, (SearchTarget)63
+            SearchTarget.Computer, SearchTarget.Domain, SearchTarget.Printer,
+            SearchTarget.File | SearchTarget.Folder | SearchTarget.Share | SearchTarget.Computer | SearchTarget.Domain | SearchTarget.Printer
         };
 
         public SearchTarget nTargets;
