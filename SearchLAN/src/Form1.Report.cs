@@ -80,7 +80,7 @@ namespace SearchLAN
 		/// </summary>
 		private void ExportReportTo(string file, int nFilterIndex, string name, string description)
 		{
-			StatusDlialog f = new StatusDlialog();
+			StatusDialog f = new StatusDialog();
 			f.ShowStatusDialog("Exporting report...");
 
 			ColumnHeader[] columns = listView2.GetVisibleColumns();
@@ -225,7 +225,7 @@ namespace SearchLAN
 				return;
 			}
 			Regex mask = findinrep.GetMaskRegex();
-			bool bCheck = findinrep.GetMode1() == 2;
+			bool bCheck = findinrep.GetMode() == 2;
 			ListViewItem first = null;
 			listView2.BeginUpdate();
 			foreach (ListViewItem item in listView2.Items)

@@ -97,7 +97,7 @@ namespace SearchLAN
 				// re-sorted on each insert.
 				listView2.ListViewItemSorter = null;
 
-				StatusDlialog f = new StatusDlialog();
+				StatusDialog f = new StatusDialog();
 				f.ShowStatusDialog("Loading report...");
 
 				RestoreStateCustom(tabPage7, openFileDialog1.FileName);
@@ -122,7 +122,7 @@ namespace SearchLAN
 			saveFileDialog1.InitialDirectory = WorkFolder;
 			if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				StatusDlialog f = new StatusDlialog();
+				StatusDialog f = new StatusDialog();
 				f.ShowStatusDialog("Saving report...");
 
 				SaveStateCustom(tabPage7, saveFileDialog1.FileName);
@@ -302,7 +302,7 @@ namespace SearchLAN
 				return;
 			}
 
-			StatusDlialog f = new StatusDlialog();
+			StatusDialog f = new StatusDialog();
 			f.ShowStatusDialog("Deleting items...");
 
 			// Above 1000 items, removing them one at a time is replaced by a save and reload
@@ -364,7 +364,7 @@ namespace SearchLAN
 				return;
 			}
 
-			StatusDlialog f = new StatusDlialog();
+			StatusDialog f = new StatusDialog();
 			f.ShowStatusDialog("Deleting items...");
 
 			// The same temp-file path as for selected items, with the "SaveNotChecked" marker.
@@ -783,7 +783,7 @@ namespace SearchLAN
 
 			if (editdescr.ShowDialog() == DialogResult.OK)
 			{
-				StatusDlialog f = new StatusDlialog();
+				StatusDialog f = new StatusDialog();
 				f.ShowStatusDialog(string.Format("Updating {0}...", name));
 
 				listView2.BeginUpdate();
@@ -842,13 +842,13 @@ namespace SearchLAN
 
 		private void menuItem22_Click(object sender, System.EventArgs e)
 		{
-			findinrep.SetMode1(0);
+			findinrep.SetMode(0);
 			menuItem118_Click(sender, e);
 		}
 
 		private void menuItem146_Click(object sender, System.EventArgs e)
 		{
-			findinrep.SetMode1(2);
+			findinrep.SetMode(2);
 			menuItem118_Click(sender, e);
 		}
 

@@ -8,11 +8,11 @@ namespace SearchLAN
 	/// <summary>
 	/// A small window with a message, shown during a long operation.
 	/// </summary>
-	public class StatusDlialog : Form
+	public class StatusDialog : Form
 	{
 		private Label label1 = new Label();
 
-		public StatusDlialog()
+		public StatusDialog()
 		{
 			Text = "Please wait";
 			FormBorderStyle = FormBorderStyle.FixedToolWindow;
@@ -162,13 +162,13 @@ namespace SearchLAN
 		/// <summary>
 		/// 2 checks the items found; the other modes (0 from Select by mask) select them.
 		/// </summary>
-		public void SetMode1(int nMode)
+		public void SetMode(int nMode)
 		{
 			radioButton2.Checked = nMode == 2;
 			radioButton1.Checked = nMode != 2;
 		}
 
-		public int GetMode1()
+		public int GetMode()
 		{
 			return radioButton2.Checked ? 2 : 0;
 		}
