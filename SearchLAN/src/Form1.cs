@@ -1645,7 +1645,7 @@ namespace SearchLAN
 			// 
 			// comboBox10
 			// 
-			comboBox10.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox10.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox10.ItemHeight = 13;
 			comboBox10.Items.AddRange(new object[] {"overwrite", "append to"});
 			comboBox10.Location = new System.Drawing.Point(112, 61);
@@ -2001,7 +2001,7 @@ namespace SearchLAN
 			// 
 			// comboBox18
 			// 
-			comboBox18.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox18.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox18.ItemHeight = 13;
 			comboBox18.Location = new System.Drawing.Point(16, 72);
 			comboBox18.Name = "comboBox18";
@@ -2024,7 +2024,7 @@ namespace SearchLAN
 			// 
 			// comboBox3
 			// 
-			comboBox3.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox3.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox3.ItemHeight = 13;
 			comboBox3.Items.AddRange(new object[] {"show files", "skip files"});
 			comboBox3.Location = new System.Drawing.Point(16, 24);
@@ -2077,7 +2077,7 @@ namespace SearchLAN
 			// 
 			// textBox9
 			// 
-			textBox9.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox9.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox9.Location = new System.Drawing.Point(112, 24);
 			textBox9.Name = "textBox9";
 			textBox9.Size = new System.Drawing.Size(40, 21);
@@ -2136,7 +2136,7 @@ namespace SearchLAN
 			// 
 			// textBox2
 			// 
-			textBox2.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox2.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox2.Location = new System.Drawing.Point(16, 147);
 			textBox2.Multiline = true;
 			textBox2.Name = "textBox2";
@@ -2157,7 +2157,7 @@ namespace SearchLAN
 			// 
 			// comboBox17
 			// 
-			comboBox17.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox17.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox17.ItemHeight = 13;
 			comboBox17.Items.AddRange(new object[] {"matching the mask", "not matching the mask"});
 			comboBox17.Location = new System.Drawing.Point(16, 82);
@@ -2168,7 +2168,7 @@ namespace SearchLAN
 			// 
 			// comboBox15
 			// 
-			comboBox15.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox15.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox15.ItemHeight = 13;
 			comboBox15.Location = new System.Drawing.Point(16, 106);
 			comboBox15.Name = "comboBox15";
@@ -2189,7 +2189,7 @@ namespace SearchLAN
 			// 
 			// comboBox14
 			// 
-			comboBox14.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox14.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox14.ItemHeight = 13;
 			comboBox14.Location = new System.Drawing.Point(16, 40);
 			comboBox14.Name = "comboBox14";
@@ -2242,7 +2242,7 @@ namespace SearchLAN
 			// 
 			// comboBox7
 			// 
-			comboBox7.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox7.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox7.ItemHeight = 13;
 			comboBox7.Items.AddRange(new object[] {"result screen", "file"});
 			comboBox7.Location = new System.Drawing.Point(48, 72);
@@ -2253,7 +2253,7 @@ namespace SearchLAN
 			// 
 			// comboBox6
 			// 
-			comboBox6.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox6.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox6.ItemHeight = 13;
 			comboBox6.Items.AddRange(new object[] {"clear", "append to", "search within", "exclude", "intersect with", "add " +
 																							 "as new tab to"});
@@ -2275,7 +2275,7 @@ namespace SearchLAN
 			// 
 			// comboBox8
 			// 
-			comboBox8.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox8.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox8.ItemHeight = 13;
 			comboBox8.Items.AddRange(new object[] {"result screen", "file"});
 			comboBox8.Location = new System.Drawing.Point(48, 112);
@@ -2316,7 +2316,7 @@ namespace SearchLAN
 			// 
 			// textBox16
 			// 
-			textBox16.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox16.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox16.Enabled = false;
 			textBox16.Font = new System.Drawing.Font("Verdana", 8.25F);
 			textBox16.Location = new System.Drawing.Point(16, 208);
@@ -2327,7 +2327,7 @@ namespace SearchLAN
 			// 
 			// comboBox12
 			// 
-			comboBox12.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox12.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox12.ItemHeight = 13;
 			comboBox12.Items.AddRange(new object[] {"all", "only specified below*", "matching the mask", "all except matching the" +
 																						   " mask", "all except hidden shares", "only hidden shares"});
@@ -2351,7 +2351,7 @@ namespace SearchLAN
 			// 
 			// comboBox9
 			// 
-			comboBox9.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox9.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox9.ItemHeight = 13;
 			comboBox9.Items.AddRange(new object[] {"all", "matching the mask", "all except matching the mask", "selected in" +
 																					   " \"Network view\"", "according to \"IP settings\""});
@@ -2363,7 +2363,7 @@ namespace SearchLAN
 			// 
 			// textBox5
 			// 
-			textBox5.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox5.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox5.Enabled = false;
 			textBox5.Font = new System.Drawing.Font("Verdana", 8.25F);
 			textBox5.Location = new System.Drawing.Point(16, 136);
@@ -2386,7 +2386,7 @@ namespace SearchLAN
 			// 
 			// comboBox5
 			// 
-			comboBox5.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox5.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox5.ItemHeight = 13;
 			comboBox5.Items.AddRange(new object[] {"all", "matching the mask", "all except matching the mask", "selected in" +
 																					   " \"Network view\""});
@@ -2398,7 +2398,7 @@ namespace SearchLAN
 			// 
 			// textBox4
 			// 
-			textBox4.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox4.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox4.Enabled = false;
 			textBox4.Font = new System.Drawing.Font("Verdana", 8.25F);
 			textBox4.Location = new System.Drawing.Point(16, 64);
@@ -2462,7 +2462,7 @@ namespace SearchLAN
 			// 
 			// textBox12
 			// 
-			textBox12.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox12.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox12.Location = new System.Drawing.Point(8, 56);
 			textBox12.Multiline = true;
 			textBox12.Name = "textBox12";
@@ -2472,7 +2472,7 @@ namespace SearchLAN
 			// 
 			// control1Control3
 			// 
-			control1Control3.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			control1Control3.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			control1Control3.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("control1Control3.BackgroundImage")));
 			control1Control3.Caption = "Time filter";
 			control1Control3.Controls.Add(linkLabel15);
@@ -2506,7 +2506,7 @@ namespace SearchLAN
 			// 
 			// dateTimePicker2
 			// 
-			dateTimePicker2.CalendarMonthBackground = System.Drawing.Color.FromArgb((240), (240), (255));
+			dateTimePicker2.CalendarMonthBackground = System.Drawing.Color.FromArgb(240, 240, 255);
 			dateTimePicker2.CustomFormat = "HH:MM:s";
 			dateTimePicker2.Format = System.Windows.Forms.DateTimePickerFormat.Time;
 			dateTimePicker2.Location = new System.Drawing.Point(112, 152);
@@ -2518,7 +2518,7 @@ namespace SearchLAN
 			// 
 			// dateTimePicker4
 			// 
-			dateTimePicker4.CalendarMonthBackground = System.Drawing.Color.FromArgb((240), (240), (255));
+			dateTimePicker4.CalendarMonthBackground = System.Drawing.Color.FromArgb(240, 240, 255);
 			dateTimePicker4.CustomFormat = "MMMM dd, yyyy (MM/dd/yy)";
 			dateTimePicker4.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			dateTimePicker4.Location = new System.Drawing.Point(8, 128);
@@ -2529,7 +2529,7 @@ namespace SearchLAN
 			// 
 			// dateTimePicker3
 			// 
-			dateTimePicker3.CalendarMonthBackground = System.Drawing.Color.FromArgb((240), (240), (255));
+			dateTimePicker3.CalendarMonthBackground = System.Drawing.Color.FromArgb(240, 240, 255);
 			dateTimePicker3.CustomFormat = "MMMM dd, yyyy (MM/dd/yy)";
 			dateTimePicker3.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			dateTimePicker3.Location = new System.Drawing.Point(8, 72);
@@ -2572,7 +2572,7 @@ namespace SearchLAN
 			// 
 			// dateTimePicker1
 			// 
-			dateTimePicker1.CalendarMonthBackground = System.Drawing.Color.FromArgb((240), (240), (255));
+			dateTimePicker1.CalendarMonthBackground = System.Drawing.Color.FromArgb(240, 240, 255);
 			dateTimePicker1.CustomFormat = "HH:MM:s";
 			dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Time;
 			dateTimePicker1.Location = new System.Drawing.Point(112, 96);
@@ -2616,7 +2616,7 @@ namespace SearchLAN
 			// 
 			// textBox10
 			// 
-			textBox10.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox10.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox10.Location = new System.Drawing.Point(112, 48);
 			textBox10.Name = "textBox10";
 			textBox10.Size = new System.Drawing.Size(40, 21);
@@ -2625,7 +2625,7 @@ namespace SearchLAN
 			// 
 			// textBox11
 			// 
-			textBox11.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox11.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox11.Location = new System.Drawing.Point(112, 24);
 			textBox11.Name = "textBox11";
 			textBox11.Size = new System.Drawing.Size(40, 21);
@@ -2634,7 +2634,7 @@ namespace SearchLAN
 			// 
 			// comboBox2
 			// 
-			comboBox2.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox2.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox2.ItemHeight = 13;
 			comboBox2.Items.AddRange(new object[] {"B", "KB", "MB", "GB"});
 			comboBox2.Location = new System.Drawing.Point(160, 48);
@@ -2687,7 +2687,7 @@ namespace SearchLAN
 			// 
 			// textBox7
 			// 
-			textBox7.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox7.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox7.Location = new System.Drawing.Point(16, 136);
 			textBox7.Name = "textBox7";
 			textBox7.Size = new System.Drawing.Size(176, 21);
@@ -2707,7 +2707,7 @@ namespace SearchLAN
 			// 
 			// textBox6
 			// 
-			textBox6.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			textBox6.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			textBox6.Location = new System.Drawing.Point(16, 72);
 			textBox6.Name = "textBox6";
 			textBox6.Size = new System.Drawing.Size(176, 21);
@@ -2757,7 +2757,7 @@ namespace SearchLAN
 			// 
 			// comboBox13
 			// 
-			comboBox13.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox13.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox13.ItemHeight = 13;
 			comboBox13.Location = new System.Drawing.Point(16, 64);
 			comboBox13.Name = "comboBox13";
@@ -2804,7 +2804,7 @@ namespace SearchLAN
 			// 
 			// comboBox4
 			// 
-			comboBox4.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox4.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox4.ItemHeight = 13;
 			comboBox4.Items.AddRange(new object[] {"on the local area network", "on My Computer", "on LAN and My Computer", "selec" +
 																						  "ted in \"Network view\"", "specified by \"IP settings\""});
@@ -2829,7 +2829,7 @@ namespace SearchLAN
 			// 
 			// comboBox1
 			// 
-			comboBox1.BackColor = System.Drawing.Color.FromArgb((240), (240), (255));
+			comboBox1.BackColor = System.Drawing.Color.FromArgb(240, 240, 255);
 			comboBox1.ItemHeight = 13;
 			comboBox1.Items.AddRange(new object[] {"files", "files and folders", "folders", "shares", "computers", "domains"
 													  , "printers", "everything"});
