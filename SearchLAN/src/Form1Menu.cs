@@ -81,13 +81,13 @@ namespace SearchLAN
 				int nPrevCount = listView2.Items.Count;
 				if (nPrevCount > 0)
 				{
-					DialogResult ClearList = MessageBox.Show("The current report is not empty.\nClick \"Yes\" to clear the report or \"No\" to merge existing and loaded reports.", "Clear the existing report?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-					if (ClearList == DialogResult.Yes)
+					DialogResult answer = MessageBox.Show("The current report is not empty.\nClick \"Yes\" to clear the report or \"No\" to merge existing and loaded reports.", "Clear the existing report?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+					if (answer == DialogResult.Yes)
 					{
 						ClearListView();
 						nPrevCount = 0;
 					}
-					else if (ClearList == DialogResult.Cancel)
+					else if (answer == DialogResult.Cancel)
 					{
 						return;
 					}
@@ -189,7 +189,7 @@ namespace SearchLAN
 			if (e.NewValue != e.CurrentValue)
 			{
 				int nDiff = (e.NewValue == CheckState.Checked) ? 1 : -1;
-				listView2.nCheckedCount = listView2.nCheckedCount + nDiff;
+				listView2.nCheckedCount += nDiff;
 				// A small hint counter makes the status bar refresh soon. ShowStatusHint sets 50
 				// so a hint stays visible longer.
 				nHintCounter = 2; // As soon as possible ...
@@ -213,18 +213,18 @@ namespace SearchLAN
 			{
 				int nAll = listView2.Items.Count;
 				int nSelected = listView2.SelectedItems.Count;
-				string item1 = string.Format("{0} items in the report", nAll);
-				string item2 = "";
+				string countText = string.Format("{0} items in the report", nAll);
+				string selectedText = "";
 				if (nSelected > 0)
 				{
-					item2 = string.Format(", {0} selected", nSelected);
+					selectedText = string.Format(", {0} selected", nSelected);
 				}
-				string item3 = "";
+				string checkedText = "";
 				if (listView2.nCheckedCount > 0)
 				{
-					item3 = string.Format(", {0} checked", listView2.nCheckedCount);
+					checkedText = string.Format(", {0} checked", listView2.nCheckedCount);
 				}
-				statusBar1.Text = item1 + item2 + item3;
+				statusBar1.Text = countText + selectedText + checkedText;
 			}
 		}
 
@@ -621,8 +621,8 @@ namespace SearchLAN
 
 		private void comboBox4_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// Index 4 is the "from time" entry. Only that one opens the extra time control.
-			if (comboBox4.SelectedIndex == 4)	// from time
+			// Index 4 is the "IP settings" entry. Only that one opens the IP settings pane.
+			if (comboBox4.SelectedIndex == 4)	// IP settings
 			{
 				control1Control4.Accessible = 0;
 				control1Control4.Minimized = false;
@@ -646,8 +646,6 @@ namespace SearchLAN
 
 		private void SetItemsFonts()
 		{
-			Font fnt;
-			Color clr;
 			IEnumerator myEnumerator = listView2.Items.GetEnumerator();
 			myEnumerator.Reset();
 			while (myEnumerator.MoveNext())
@@ -658,17 +656,13 @@ namespace SearchLAN
 				// defaults.
 				if (tag.nState == ListViewItemState.ItemDeleted)
 				{
-					fnt = options.GetDeletedFont();
-					item.Font = fnt;
-					clr = options.GetDeletedColor();
-					item.ForeColor = clr;
+					item.Font = options.GetDeletedFont();
+					item.ForeColor = options.GetDeletedColor();
 				}
 				else if (tag.nState == ListViewItemState.ItemError)
 				{
-					fnt = options.GetErrorFont();
-					item.Font = fnt;
-					clr = options.GetErrorColor();
-					item.ForeColor = clr;
+					item.Font = options.GetErrorFont();
+					item.ForeColor = options.GetErrorColor();
 				}
 			}
 		}
@@ -835,8 +829,7 @@ namespace SearchLAN
 				((CListViewItemTag)item.Tag).nState = ListViewItemState.ItemRegular;
 				// A null font makes the item use the list's font.
 				item.Font = null;
-				Color clr = listView2.ForeColor;
-				item.ForeColor = clr;
+				item.ForeColor = listView2.ForeColor;
 			}
 		}
 
@@ -854,12 +847,12 @@ namespace SearchLAN
 
 		private void CheckForUpdates(bool bShowUpToDate, bool bShowErrors)
 		{
-			CThreadCheckForUpdates thread = new CThreadCheckForUpdates();
-			thread.SetOptions(bShowUpToDate, bShowErrors);
+			CThreadCheckForUpdates checker = new CThreadCheckForUpdates();
+			checker.SetOptions(bShowUpToDate, bShowErrors);
 			// The update check runs on its own thread so the UI does not block during the network
 			// request.
-			Thread th = new Thread(new ThreadStart(thread.ThreadProc));
-			th.Start();
+			Thread thread = new Thread(new ThreadStart(checker.ThreadProc));
+			thread.Start();
 		}
 
 		private void menuItem15_Click(object sender, System.EventArgs e)
@@ -944,7 +937,7 @@ namespace SearchLAN
 				// Greedy ".* " removes everything up to the last space, so only the text after the
 				// last space is left, which is the stored width. A header with no space is left
 				// whole, fails the number parse below and falls back to 80.
-				string saved_width = Regex.Replace(col.Text, @".* ", @"");
+				string savedWidth = Regex.Replace(col.Text, @".* ", @"");
 				// Drops the last space-separated word. A column title that has a space in it but
 				// no saved width loses its last word here.
 				col.Text = Regex.Replace(col.Text, @"^(.*) .*", @"$1");
@@ -955,7 +948,7 @@ namespace SearchLAN
 					double dcw = 0;
 					try
 					{
-						dcw = System.Convert.ToDouble(saved_width);
+						dcw = System.Convert.ToDouble(savedWidth);
 					}
 					catch (System.Exception)
 					{
