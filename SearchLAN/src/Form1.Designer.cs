@@ -296,13 +296,10 @@ namespace SearchLAN
 			InitializeComponent();
 			SyncFilterPanes();
 			InitializeEngine();
-			InitializeNetView();
 			InitializeWindow();
 		}
 
 		partial void InitializeEngine();
-
-		partial void InitializeNetView();
 
 		partial void InitializeWindow();
 

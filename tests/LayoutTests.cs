@@ -5,7 +5,7 @@ using Control1;
 using SearchLAN;
 using Xunit;
 
-public class BuildTests
+public class LayoutTests
 {
 	[Fact]
 	public void Form1OpensWithItsTabsAndMenus()
