@@ -12,7 +12,7 @@ namespace Control1
 		/// </summary>
 		private void InitializeComponentMy()
 		{
-			m_nActual = 0;
+			m_nAccessible = 0;
 			m_NormalHeight = Size.Height;
 			Control1Control_Resize(this, EventArgs.Empty);
 		}

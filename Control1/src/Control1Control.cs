@@ -23,7 +23,7 @@ namespace Control1
 		private int m_NormalHeight;
 
 		// Support for "passive pane"
-		private int m_nActual;
+		private int m_nAccessible;
 
 		public Control1Control()
 		{
@@ -124,7 +124,6 @@ namespace Control1
 
 		private void ControlLinkLabel1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			System.Windows.Forms.Cursor cur = this.Cursor;
 			// Screen position, so the delta is not affected by the caption moving under the
 			// cursor.
 			m_Pos = System.Windows.Forms.Cursor.Position;
@@ -142,11 +141,9 @@ namespace Control1
 			// This is an UGLY solution !!!
 			if ( m_bMouseDown )
 			{
-				System.Windows.Forms.Cursor cur = this.Cursor;
 				System.Drawing.Point p = System.Windows.Forms.Cursor.Position;
 				if ( this.Parent != null )
 				{
-					System.Windows.Forms.Cursor cur2 = this.Cursor;
 					System.Drawing.Point pnt = System.Windows.Forms.Cursor.Position;
 					System.Drawing.Point ppnt = Parent.PointToClient(pnt);
 					// Moves only while the cursor stays inside the parent, at more than 3 pixels
@@ -238,7 +235,7 @@ namespace Control1
 				}
 
 				// Check access bit
-				bool bEnabled = ( ( value >> 1 ) & 1) == 0 ? true : false;
+				bool bEnabled = ( ( value >> 1 ) & 1) == 0;
 
 				int i;
 				for( i = 0; i < Controls.Count; i++ )
@@ -262,11 +259,11 @@ namespace Control1
 					}
 				}	
 				// Any int is stored; values above 3 act by their low two bits.
-				m_nActual = value;
+				m_nAccessible = value;
 			}
 			get
 			{
-				return(m_nActual);
+				return(m_nAccessible);
 			}
 		}
 		[System.ComponentModel.DefaultValue(0)]
@@ -288,7 +285,7 @@ namespace Control1
 			get
 			{
 				// A height of exactly 30 counts as minimized.
-				return(base.Size.Height > 30 ? false : true);
+				return(base.Size.Height <= 30);
 			}
 		}
 
