@@ -11,7 +11,7 @@ internal class Module
     [SuppressUnmanagedCodeSecurity,
     DllImport("kernel32", CallingConvention=CallingConvention.Winapi,
     PreserveSig=true)]
-    public static extern unsafe int InterlockedExchange(int* p0, int p1);
+    public static extern unsafe int InterlockedExchange(int* Target, int Value);
 
     [SuppressUnmanagedCodeSecurity,
     DllImport("kernel32", CallingConvention=CallingConvention.Winapi,
