@@ -79,10 +79,10 @@ namespace ControlVault.MenuSuite
 		{
 			MenuItem item = (MenuItem)sender;
 			Font font = SystemInformation.MenuFont;
-			SizeF text = e.Graphics.MeasureString(item.Text, font, int.MaxValue, TextFormat(true));
+			SizeF textSize = e.Graphics.MeasureString(item.Text, font, int.MaxValue, TextFormat(true));
 			if (OnBar(item))
 			{
-				e.ItemWidth = (int)text.Width + 12;
+				e.ItemWidth = (int)textSize.Width + 12;
 				e.ItemHeight = SystemInformation.MenuHeight;
 			}
 			else if (item.Text == "-")
@@ -92,8 +92,8 @@ namespace ControlVault.MenuSuite
 			}
 			else
 			{
-				SizeF shortcut = e.Graphics.MeasureString(ShortcutText(item), font);
-				e.ItemWidth = ImageWidth + 8 + (int)text.Width + 24 + (int)shortcut.Width + 16;
+				SizeF shortcutSize = e.Graphics.MeasureString(ShortcutText(item), font);
+				e.ItemWidth = ImageWidth + 8 + (int)textSize.Width + 24 + (int)shortcutSize.Width + 16;
 				e.ItemHeight = ItemHeight;
 			}
 		}
@@ -127,9 +127,9 @@ namespace ControlVault.MenuSuite
 					}
 				}
 				format.Alignment = StringAlignment.Center;
-				using (Brush text = new SolidBrush(textColor))
+				using (Brush textBrush = new SolidBrush(textColor))
 				{
-					g.DrawString(item.Text, font, text, bounds, format);
+					g.DrawString(item.Text, font, textBrush, bounds, format);
 				}
 				return;
 			}
@@ -182,11 +182,11 @@ namespace ControlVault.MenuSuite
 				}
 			}
 			Rectangle textBox = new Rectangle(bounds.X + ImageWidth + 8, bounds.Y, bounds.Width - ImageWidth - 24, bounds.Height);
-			using (Brush text = new SolidBrush(textColor))
+			using (Brush textBrush = new SolidBrush(textColor))
 			{
-				g.DrawString(item.Text, font, text, textBox, format);
+				g.DrawString(item.Text, font, textBrush, textBox, format);
 				format.Alignment = StringAlignment.Far;
-				g.DrawString(ShortcutText(item), font, text, textBox, format);
+				g.DrawString(ShortcutText(item), font, textBrush, textBox, format);
 			}
 			if (item.IsParent)
 			{

@@ -91,8 +91,7 @@ namespace WindowsNetwork
 			string folder = ComputerFolder(parts[0]);
 			for (int i = 1; i < parts.Length && folder != null; i++)
 			{
-				string next = i == 1 ? Find(folder, parts[i]) : Path.Combine(folder, parts[i]);
-				folder = next;
+				folder = i == 1 ? Find(folder, parts[i]) : Path.Combine(folder, parts[i]);
 			}
 			return folder;
 		}
