@@ -77,8 +77,7 @@ internal partial class Module
     }
 
     /// <summary>
-    /// While the flag is set, AddResult blocks its caller, the native search thread, instead of
-    /// dropping results.
+    /// While the flag is set, AddResult blocks its caller instead of dropping results.
     /// </summary>
     public static unsafe void PauseResults(CStringResultReceiver* receiver)
     {
@@ -326,12 +325,12 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Refuses loading only when the file version differs from 1.2 and the control is a
+    /// Refuses loading only when the file version differs from GetSMNVersion and the control is a
     /// Control1Control; every other case loads.
     /// </summary>
     public static bool AllowLoading(double dFileVersion, Control control)
     {
-        if (dFileVersion != 1.2 && control is Control1.Control1Control)
+        if (dFileVersion != GetSMNVersion() && control is Control1.Control1Control)
         {
             return false;
         }
