@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 
 /// <summary>
-/// Holds the native entry points the shortcut code calls directly, declared with
+/// Holds the library's native entry points (the shortcut code calls none of them), declared with
 /// SuppressUnmanagedCodeSecurity so each call skips the per-call stack walk for unmanaged code
 /// permission.
 /// </summary>
